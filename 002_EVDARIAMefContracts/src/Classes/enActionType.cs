@@ -1,0 +1,7 @@
+namespace EVDARIA.Mef.Contracts.Classes {
+    public enum enActionType {
+        UpdateMenu,
+        UpdateControl,
+        UpdateTree,
+    }
+}

@@ -1,0 +1,8 @@
+namespace EVDARIA.Mef.Contracts.Classes {
+    public enum enNodeType {
+        Row,
+        Cell,
+        Group,
+        Control,
+    }
+}
