@@ -3,5 +3,6 @@ namespace EVDARIA.Mef.Contracts.Classes {
         UpdateMenu,
         UpdateControl,
         UpdateTree,
+        UpdatePage,
     }
 }
