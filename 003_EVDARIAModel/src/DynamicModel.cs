@@ -168,6 +168,33 @@ namespace EVDARIA.Model
                 return false;
         }
 
+        public bool Delete(string tableName, List<QueryField> queryFields, string providerName)
+        {
+            ProviderName = providerName;
+
+            string query = "DELETE FROM {0} where {1}";
+            string where = string.Empty;
+
+            foreach (QueryField row in queryFields)
+            {
+                if (where.Length > 0)
+                {
+                    where += " AND ";
+                }
+
+                where += String.Format("[{0}]=@{0}", row.FieldName);
+            }
+
+            var qc = new QueryCommand(String.Format(query, tableName, where), ProviderName);
+
+            foreach (QueryField row in queryFields)
+            {
+                qc.AddParameter(row.FieldName, row.FieldValue, row.FieldDataType);
+            }
+
+            return DataService.ExecuteQuery(qc) > 0;
+        }
+
         /// <summary>
         /// Get an item with given query
         /// </summary>
@@ -402,6 +429,65 @@ namespace EVDARIA.Model
             return DataService.GetDataSet(qc);
         }
 
+        /// <summary>
+        /// Runs a public method of this model by its name with the given arguments
+        /// </summary>
+        public object ExecuteFunction(string functionName, object[] vars)
+        {
+            Type[] types = Array.ConvertAll(vars ?? new object[0], v => v == null ? typeof(object) : v.GetType());
+            var method = GetType().GetMethod(functionName, types);
+            if (method == null)
+            {
+                throw new MissingMethodException(GetType().Name, functionName);
+            }
+            return method.Invoke(this, vars);
+        }
+        #endregion
+
+        #region schema
+        public List<defTable> GetTables()
+        {
+            List<defTable> tables = new List<defTable>();
+            foreach (string name in DataService.GetTableNames(ProviderName))
+            {
+                tables.Add(new defTable() { TableName = name, Fields = GetFields(name) });
+            }
+            return tables;
+        }
+
+        public List<Field> GetFields(string tableName)
+        {
+            List<Field> fields = new List<Field>();
+            foreach (TableSchema.TableColumn column in DataService.GetTableSchema(tableName, ProviderName).Columns)
+            {
+                fields.Add(new Field() { FieldName = column.ColumnName, FieldDataType = column.DataType });
+            }
+            return fields;
+        }
+
+        /// <summary>
+        /// Each table with foreign keys, its fields the foreign key columns with the table they point at as value
+        /// </summary>
+        public List<defTable> GetRelations()
+        {
+            List<defTable> relations = new List<defTable>();
+            foreach (string name in DataService.GetTableNames(ProviderName))
+            {
+                defTable table = new defTable() { TableName = name };
+                foreach (TableSchema.TableColumn column in DataService.GetTableSchema(name, ProviderName).Columns)
+                {
+                    if (column.IsForeignKey)
+                    {
+                        table.Fields.Add(new Field() { FieldName = column.ColumnName, FieldValue = column.ForeignKeyTableName, FieldDataType = column.DataType });
+                    }
+                }
+                if (table.Fields.Count > 0)
+                {
+                    relations.Add(table);
+                }
+            }
+            return relations;
+        }
         #endregion
 
         #region IModelDescription
