@@ -100,7 +100,7 @@ namespace EVDARIA.WebUi
 
         private bool HasChilds(int ID)
         {
-            MenuCollection lMenu = new MenuCollection().Where(Menu.Columns.ParentMenuId, ID).Load();
+            MenuCollection lMenu = new MenuCollection().Where(Dal.Menu.Columns.ParentMenuId, ID).Load();
             if (lMenu.Count > 0) return true;
             else
             {
@@ -196,10 +196,10 @@ namespace EVDARIA.WebUi
         private void LoadManagementTree()
         {
             MenuCollection lMenu = (MenuCollection)new Select().
-                                        From(Menu.Schema).
+                                        From(Dal.Menu.Schema).
                                         InnerJoin(MenuType.Schema).
                                         Where(MenuType.Columns.IsManagement).IsEqualTo(true).
-                                        And(Menu.Columns.ParentMenuId).IsNull().
+                                        And(Dal.Menu.Columns.ParentMenuId).IsNull().
                                         ExecuteAsCollection<MenuCollection>();
             foreach (Menu mnu in lMenu)
             {
@@ -239,7 +239,7 @@ namespace EVDARIA.WebUi
             if (!e.Node.Loaded && !string.IsNullOrEmpty(e.Node.Tag.ToString()))
             {
                 e.Node.Loaded = true;
-                MenuCollection lMenu = new MenuCollection().Where(Menu.Columns.ParentMenuId, e.Node.Tag.ToString()).Load();
+                MenuCollection lMenu = new MenuCollection().Where(Dal.Menu.Columns.ParentMenuId, e.Node.Tag.ToString()).Load();
                 if (lMenu.Count == 0)
                 {
                     int id = 0;
@@ -405,7 +405,7 @@ namespace EVDARIA.WebUi
 
         private int GetMenuIdByTag(string tagname)
         {
-            MenuCollection lMenu = new MenuCollection().Where(Menu.Columns.Tag, tagname).Load();
+            MenuCollection lMenu = new MenuCollection().Where(Dal.Menu.Columns.Tag, tagname).Load();
             if (lMenu.Count > 0)
                 return lMenu[0].MenuId;
             return 0;

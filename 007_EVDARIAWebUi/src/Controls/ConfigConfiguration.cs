@@ -754,7 +754,7 @@ namespace EVDARIA.WebUi.Controls
             {
                 Sender = this,
                 Element = "page",
-                Action = enActionType.AddbyId,
+                Action = enActionType.UpdatePage,
                 UpdateObject = itemPage.PageId,
             };
             parentUpdate(args);
