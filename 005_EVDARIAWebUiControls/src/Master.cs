@@ -5,10 +5,14 @@ using EVDARIA.Mef.Contracts;
 using System.ComponentModel.Composition;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using EVDARIA.WebUi.Common;
 
 namespace EVDARIA.WebUi.Controls
 {
-	public partial class Master : UserControl, IMaster
+    [Export(typeof(IEvdariaGrid))]
+    [Export(typeof(IEvdariaControl))]
+	public partial class Master : UserControl, IMaster, IEvdariaGrid
 	{
         #region Implementation of IPartImportsSatisfiedNotification
 
@@ -111,6 +115,90 @@ namespace EVDARIA.WebUi.Controls
         }
 
         public event ParentUpdate parentUpdate;
+
+        #endregion
+
+        #region Implementation of IEvdariaControl
+
+        public string ProviderName
+        {
+            get { return this._ProviderName; }
+            set { this._ProviderName = value; }
+        }
+
+        public int LabelWidth { get; set; }
+
+        public int ValueControlWidth { get; set; }
+
+        public string LabelName { get; set; }
+
+        public List<int> ExtendedControlType { get; set; }
+
+        public enControlType BaseControlType
+        {
+            get { return enControlType.Grid; }
+        }
+
+        /// <summary>
+        /// Lays the grid's columns out from the GridConfiguration: the selected columns in Index order, headed by DisplayName, formatted by DisplayFormat
+        /// </summary>
+        public void RenderPresentation()
+        {
+            masterGrid.AutoGenerateColumns = false;
+            masterGrid.Columns.Clear();
+            if (GridConfiguration == null) return;
+            foreach (GridColumn column in GridConfiguration.GridColumnCollection.Cast<GridColumn>()
+                .Where(c => c.IsSelected == "True").OrderBy(c => int.Parse(c.Index)))
+            {
+                var gridColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+                gridColumn.Name = column.ColName;
+                gridColumn.DataPropertyName = column.ColName;
+                gridColumn.HeaderText = string.IsNullOrEmpty(column.DisplayName) ? column.ColName : column.DisplayName;
+                gridColumn.DefaultCellStyle.Format = column.DisplayFormat;
+                gridColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+                masterGrid.Columns.Add(gridColumn);
+            }
+        }
+
+        public void SetValue(object value)
+        {
+            CurrentRow = value;
+        }
+
+        public object GetValue()
+        {
+            GetCurrent();
+            return CurrentRow;
+        }
+
+        #endregion
+
+        #region Implementation of IEvdariaGrid
+
+        public object DataSource { get; set; }
+
+        public object CurrentRow { get; set; }
+
+        public GridObject GridConfiguration { get; set; }
+
+        public void BindData()
+        {
+            masterGrid.DataSource = DataSource;
+        }
+
+        public void BindData(object DataSource)
+        {
+            this.DataSource = DataSource;
+            BindData();
+        }
+
+        public void GetCurrent()
+        {
+            if (masterGrid.CurrentRow != null)
+            {
+                CurrentRow = masterGrid.CurrentRow.DataBoundItem;
+            }
+        }
 
         #endregion
 

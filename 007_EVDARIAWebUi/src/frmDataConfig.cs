@@ -32,10 +32,10 @@ namespace EVDARIA.WebUi
         bool ConfigurationTreeLoaded = false;
 
         [ImportMany(typeof(IMenuBar))]
-        List<MenuBarItem> mMenuBar { get; set; }
+        List<IMenuBar> mMenuBar { get; set; }
 
         // this property will hold our imported plugins
-        [Import(typeof(IEvdariaControl))]
+        [ImportMany(typeof(IEvdariaControl))]
         public List<IEvdariaControl> ControlImports { get; set; }
 
         private void LoadMef()
@@ -459,6 +459,7 @@ namespace EVDARIA.WebUi
                 this.pnlMain.Controls.Clear();
                 form.Dock = DockStyle.Fill;
                 this.pnlMain.Controls.Add(form);
+                this.CreateControlMenu(form);
             }
         }
     }

@@ -61,7 +61,6 @@ namespace EVDARIA.WebUi.Classes
             if (pXmlizedString == null) { return null; }
             XmlSerializer xs = new XmlSerializer(mType);
             using (MemoryStream memoryStream = new MemoryStream(StringToUTF8ByteArray(pXmlizedString)))
-            using (XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, Encoding.UTF8))
             {
                 try
                 {

@@ -373,7 +373,7 @@ namespace EVDARIA.WebUi.Controls
             container.Compose(_batch);
         }
 
-        [Import(typeof(IEvdariaControl))]
+        [ImportMany(typeof(IEvdariaControl))]
         public List<IEvdariaControl> ControlImports { get; set; }
 
         private DataRow GetCounterOfNode(DataTable mtable, object text)
