@@ -22,7 +22,7 @@ namespace EVDARIA.Tests
         [Fact]
         public void ManagementTreeOpensThePageControlAndLoadsAPage()
         {
-            int pageId = NewPage("Customers", 2);
+            int pageId = NewPage("Invoices", 2);
             using (var form = Ui.Show(new frmDataConfig()))
             {
                 var tree = Ui.Get<TreeView>(form, "tvManagement");
@@ -30,16 +30,16 @@ namespace EVDARIA.Tests
                 root.Expand();
                 var pages = Ui.Node(root.Nodes, "Pages");
                 pages.Expand();
-                Assert.Contains("Customers", pages.Nodes.Cast<SWF.TreeNode>().Select(n => n.Text));
+                Assert.Contains("Invoices", pages.Nodes.Cast<SWF.TreeNode>().Select(n => n.Text));
 
                 tree.SelectedNode = (TreeNode)pages;
                 var panel = Ui.Get<Panel>(form, "pnlMain");
                 Assert.IsType<ConfigConfiguration>(panel.Controls[0]);
                 Assert.Equal(new[] { "Save" }, Ui.Get<ToolBar>(form, "btnBar").Buttons.Cast<SWF.ToolBarButton>().Select(b => b.Text));
 
-                tree.SelectedNode = (TreeNode)Ui.Node(pages.Nodes, "Customers");
+                tree.SelectedNode = (TreeNode)Ui.Node(pages.Nodes, "Invoices");
                 var control = (ConfigConfiguration)panel.Controls[0];
-                Assert.Equal("Customers", Ui.Get<TextBox>(control, "txtPageName").Text);
+                Assert.Equal("Invoices", Ui.Get<TextBox>(control, "txtPageName").Text);
                 Assert.Equal(pageId, Ui.Get<int>(control, "CurrPageId"));
             }
         }

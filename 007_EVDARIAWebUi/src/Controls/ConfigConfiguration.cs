@@ -405,8 +405,6 @@ namespace EVDARIA.WebUi.Controls
                 case 4:
                     break;
                 case 5:
-                    break;
-                case 6:
                     tv = tvSearchResultsCols;
                     break;
                 default:
@@ -702,8 +700,6 @@ namespace EVDARIA.WebUi.Controls
                     SaveEdit();
                     break;
                 case 5:
-                    break;
-                case 6:
                     SaveSearchResults(ref bfound);
                     break;
                 default:
@@ -836,8 +832,6 @@ namespace EVDARIA.WebUi.Controls
                 case 4:
                     break;
                 case 5:
-                    break;
-                case 6:
                     SetSearchResultDisplay(ref bfound);
                     break;
                 default:
@@ -902,8 +896,6 @@ namespace EVDARIA.WebUi.Controls
                 case 4:
                     break;
                 case 5:
-                    break;
-                case 6:
                     if (tvSearchResultsCols.SelectedNode != null)
                     {
                         tvSearchResultsCols.SelectedNode.Text = txtResultDisplay.Text;
@@ -1340,6 +1332,8 @@ namespace EVDARIA.WebUi.Controls
             this.tvGridCols.Name = "tvGridCols";
             this.tvGridCols.Size = new System.Drawing.Size(150, 775);
             this.tvGridCols.TabIndex = 0;
+            this.tvGridCols.AfterCheck += new Gizmox.WebGUI.Forms.TreeViewEventHandler(this.tvCols_AfterCheck);
+            this.tvGridCols.AfterSelect += new Gizmox.WebGUI.Forms.TreeViewEventHandler(this.treeViewCols_AfterSelect);
             // 
             // ctxMenu
             // 

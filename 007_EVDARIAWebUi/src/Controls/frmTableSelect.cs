@@ -68,6 +68,7 @@ namespace EVDARIA.WebUi.Controls
             this.btnCancel.Size = new System.Drawing.Size(0x4b, 0x17);
             this.btnCancel.TabIndex = 2;
             this.btnCancel.Text = "Cancel";
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             base.Controls.Add(this.btnCancel);
             base.Controls.Add(this.btnSelect);
             base.Controls.Add(this.cbTables);
@@ -107,6 +108,11 @@ namespace EVDARIA.WebUi.Controls
             // SelectedItem is null when nothing is chosen and is passed on as it is; a null
             // TriggerControl throws before the form closes.
             TriggerControl.ModalReturnData(cbTables.SelectedItem, this);
+            this.Close();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
             this.Close();
         }
     }

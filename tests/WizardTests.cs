@@ -1,0 +1,174 @@
+using System.Linq;
+using EVDARIA.Dal;
+using EVDARIA.WebUi;
+using EVDARIA.WebUi.Classes;
+using EVDARIA.WebUi.Common;
+using EVDARIA.WebUi.Controls;
+using Gizmox.WebGUI.Forms;
+using Xunit;
+using SWF = System.Windows.Forms;
+
+namespace EVDARIA.Tests
+{
+    /// <summary>The page wizard as a user walks through it from the management console.</summary>
+    public class WizardTests
+    {
+        public WizardTests() { Database.Fresh(); }
+
+        static SWF.TreeNode PagesNode(frmDataConfig form)
+        {
+            var root = Ui.Node(Ui.Get<TreeView>(form, "tvManagement").Nodes, "Management");
+            root.Expand();
+            return Ui.Node(root.Nodes, "Pages");
+        }
+
+        static ConfigConfiguration Open(frmDataConfig form, SWF.TreeNode node)
+        {
+            Ui.Get<TreeView>(form, "tvManagement").SelectedNode = (TreeNode)node;
+            return (ConfigConfiguration)Ui.Get<Panel>(form, "pnlMain").Controls[0];
+        }
+
+        static void Save(frmDataConfig form)
+        {
+            ((ToolBarButton)Ui.Get<ToolBar>(form, "btnBar").Buttons[0]).PerformClick();
+        }
+
+        /// <summary>Page type, Database tab (saved), Next to the Grid tab.</summary>
+        static ConfigConfiguration StartPage(frmDataConfig form, string name, string table)
+        {
+            var wizard = Open(form, PagesNode(form));
+            Ui.Get<TextBox>(wizard, "txtTypePageName").Text = name;
+            Ui.Get<ComboBox>(wizard, "cbPageType").SelectedItem = "By Definition";
+            Ui.Get<Button>(wizard, "btnPageTypeSelection").PerformClick();
+            Assert.Equal(1, Ui.Get<TabControl>(wizard, "tabConfiguration").SelectedIndex);
+            Ui.Get<ComboBox>(wizard, "cbProvider").SelectedItem = "Default";
+            Ui.Get<ComboBox>(wizard, "cbTable").SelectedItem = table;
+            Ui.Get<TextBox>(wizard, "txtTitle").Text = name + " title";
+            Save(form);
+            Ui.Get<Button>(wizard, "btnNext").PerformClick();
+            return wizard;
+        }
+
+        static ConfigurationObject Settings(string name)
+        {
+            var page = new PageCollection().Where(Page.Columns.PageName, name).Load().Single();
+            Assert.Equal(2, page.PageTypeId);
+            return ((ConfigurationData)Util.DeserializeObject(page.PageData, typeof(ConfigurationData))).ConfigurationObjectCollection[0];
+        }
+
+        [Fact]
+        public void GridColumnsAreCheckedRenamedMovedSavedAndLoadedAgain()
+        {
+            using (var form = Ui.Show(new frmDataConfig()))
+            {
+                var wizard = StartPage(form, "Customers", "User");
+                Assert.Equal(2, Ui.Get<TabControl>(wizard, "tabConfiguration").SelectedIndex);
+                var cols = Ui.Get<TreeView>(wizard, "tvGridCols");
+                Assert.Equal(8, cols.Nodes.Count);
+                Save(form); // harmless mistake: no column chosen yet
+
+                foreach (var name in new[] { "UserId", "UserName", "EmailAddress" })
+                    cols.Nodes.Cast<ColumnNode>().Single(n => n.ColumnName == name).Checked = true;
+                Assert.Equal("Email Address", Ui.Get<TextBox>(wizard, "txtGridDisplay").Text);
+                Ui.Get<TextBox>(wizard, "txtGridDisplay").Text = "Mail";
+                Ui.Get<Button>(wizard, "btnGridSave").PerformClick();
+                Ui.Get<MenuItem>(wizard, "mnuTop").PerformClick();
+                Assert.Equal("Mail", cols.Nodes[0].Text);
+                Save(form);
+
+                var grid = Settings("Customers").GridObjectCollection[0].GridColumnCollection.Cast<GridColumn>().ToList();
+                Assert.Equal(new[] { "EmailAddress", "UserId", "UserName" }, grid.Where(c => c.IsSelected == "True").OrderBy(c => int.Parse(c.Index)).Select(c => c.ColName));
+                Assert.Equal("Mail", grid.Single(c => c.ColName == "EmailAddress").DisplayName);
+                Assert.Equal("User", Settings("Customers").tablename);
+
+                var pages = PagesNode(form);
+                Assert.Single(pages.Nodes.Cast<SWF.TreeNode>(), n => n.Text == "Customers");
+
+                var again = Open(form, pages.Nodes.Cast<SWF.TreeNode>().Single(n => n.Text == "Customers"));
+                Assert.Equal("Default", Ui.Get<ComboBox>(again, "cbProvider").SelectedItem);
+                Assert.Equal("User", Ui.Get<ComboBox>(again, "cbTable").SelectedItem);
+                Ui.Get<Button>(again, "btnNext").PerformClick();
+                var first = (ColumnNode)Ui.Get<TreeView>(again, "tvGridCols").Nodes[0];
+                Assert.Equal("Mail", first.Text);
+                Assert.True(first.Checked);
+            }
+        }
+
+        [Fact]
+        public void SearchResultTabSelectsAndSavesItsColumns()
+        {
+            using (var form = Ui.Show(new frmDataConfig()))
+            {
+                var wizard = StartPage(form, "Menus", "Menu");
+                Ui.ClickTab(Ui.Get<TabControl>(wizard, "tabConfiguration"), 5);
+                var cols = Ui.Get<TreeView>(wizard, "tvSearchResultsCols");
+                var tag = cols.Nodes.Cast<ColumnNode>().Single(n => n.ColumnName == "Tag");
+                tag.Checked = true;
+                cols.SelectedNode = tag;
+                Assert.Equal("Tag", Ui.Get<TextBox>(wizard, "txtResultDisplay").Text);
+                Ui.Get<TextBox>(wizard, "txtResultDisplay").Text = "Kind";
+                Ui.Get<Button>(wizard, "btnResultSave").PerformClick();
+                Save(form);
+                var result = Settings("Menus").SearchResultObjectCollection[0].SearchResultColumnCollection.Cast<SearchResultColumn>();
+                Assert.Equal("True", result.Single(c => c.ColName == "Tag").IsSelected);
+                Assert.Equal("Kind", result.Single(c => c.ColName == "Tag").DisplayName);
+            }
+        }
+
+        [Fact]
+        public void ViewLayoutIsDesignedSavedAndBroughtBack()
+        {
+            using (var form = Ui.Show(new frmDataConfig()))
+            {
+                var wizard = StartPage(form, "People", "User");
+                Ui.ClickTab(Ui.Get<TabControl>(wizard, "tabConfiguration"), 3);
+                var designer = Ui.Get<ConfigConfiguration_Designer>(wizard, "ViewDesigner");
+
+                Ui.Get<Button>(designer, "btnSelectTable").PerformClick();
+                var select = SWF.Application.OpenForms.OfType<frmTableSelect>().Single();
+                Ui.Get<Button>(select, "btnSelect").PerformClick(); // harmless mistake: nothing chosen
+                Assert.Equal("User", designer.BaseTable);
+                select = new frmTableSelect { ProviderName = "Default", TriggerControl = designer };
+                select.LoadData();
+                select.Show();
+                Ui.Get<ComboBox>(select, "cbTables").SelectedItem = "Page";
+                Ui.Get<Button>(select, "btnSelect").PerformClick();
+                Assert.Equal("Page", designer.BaseTable);
+                Assert.DoesNotContain(select, SWF.Application.OpenForms.OfType<frmTableSelect>());
+
+                var columns = Ui.Get<TreeView>(designer, "tvColumns");
+                var layout = Ui.Get<TreeView>(designer, "tvLayout");
+                foreach (var name in new[] { "PageName", "Title" })
+                {
+                    Ui.Get<Button>(designer, "btnAddRow").PerformClick();
+                    layout.SelectedNode = (TreeNode)layout.Nodes[layout.Nodes.Count - 1].Nodes[0];
+                    columns.SelectedNode = columns.Nodes.Cast<ColumnNode>().Single(n => n.ColumnName == name);
+                    Ui.Get<Button>(designer, "btnPlace").PerformClick();
+                }
+                Save(form);
+                Assert.Equal(new[] { "PageName", "Title" }, Settings("People").ViewObjectCollection[0].ViewColumnCollection.Cast<ViewColumn>().Select(c => c.ColName));
+
+                var again = Open(form, PagesNode(form).Nodes.Cast<SWF.TreeNode>().Single(n => n.Text == "People"));
+                Ui.Get<Button>(again, "btnNext").PerformClick();
+                Ui.ClickTab(Ui.Get<TabControl>(again, "tabConfiguration"), 3);
+                var back = Ui.Get<TreeView>(Ui.Get<ConfigConfiguration_Designer>(again, "ViewDesigner"), "tvLayout");
+                Assert.Equal(new[] { "Row/Cell/Page Name", "Row/Cell/Title" }, back.Nodes.Cast<SWF.TreeNode>()
+                    .Select(r => r.Text + "/" + r.Nodes[0].Text + "/" + r.Nodes[0].Nodes[0].Text));
+            }
+        }
+
+        [Fact]
+        public void TableSelectCancelClosesWithoutAChoice()
+        {
+            var designer = new ConfigConfiguration_Designer { BaseTable = "Menu" };
+            var select = new frmTableSelect { ProviderName = "Default", TriggerControl = designer };
+            select.LoadData();
+            select.Show();
+            Assert.Contains("Page", Ui.Get<ComboBox>(select, "cbTables").Items.Cast<string>());
+            Ui.Get<ComboBox>(select, "cbTables").SelectedItem = "Page";
+            Ui.Get<Button>(select, "btnCancel").PerformClick();
+            Assert.True(select.IsDisposed);
+            Assert.Equal("Menu", designer.BaseTable);
+        }
+    }
+}
