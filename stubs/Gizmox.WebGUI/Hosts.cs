@@ -51,9 +51,25 @@ namespace Gizmox.WebGUI.Forms.Hosts
                 HostedControlLoad(this, new AspControlEventArgs(HostedControl));
         }
 
+        /// <summary>The property of that name nearest to the hosted type (a hiding one before the hidden).</summary>
         private PropertyInfo Property(string name)
         {
-            return HostedControlType.GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+            for (Type t = HostedControlType; t != null; t = t.BaseType)
+            {
+                PropertyInfo p = t.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (p != null) return p;
+            }
+            return null;
+        }
+
+        private EventInfo Event(string name)
+        {
+            for (Type t = HostedControlType; t != null; t = t.BaseType)
+            {
+                EventInfo e = t.GetEvent(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (e != null) return e;
+            }
+            return null;
         }
 
         protected object GetProperty(string name)
@@ -77,14 +93,22 @@ namespace Gizmox.WebGUI.Forms.Hosts
             return defaults.Length == 0 || !Equals(defaults[0].Value, GetProperty(name));
         }
 
+        /// <summary>Puts the property back to its DefaultValue attribute's value.</summary>
+        protected void Reset(string name)
+        {
+            var defaults = (System.ComponentModel.DefaultValueAttribute[])Property(name).GetCustomAttributes(typeof(System.ComponentModel.DefaultValueAttribute), true);
+            if (defaults.Length > 0)
+                SetProperty(name, defaults[0].Value);
+        }
+
         protected void AddEventHandler(string name, Delegate handler)
         {
-            HostedControlType.GetEvent(name).AddEventHandler(HostedControl, handler);
+            Event(name).AddEventHandler(HostedControl, handler);
         }
 
         protected void RemoveEventHandler(string name, Delegate handler)
         {
-            HostedControlType.GetEvent(name).RemoveEventHandler(HostedControl, handler);
+            Event(name).RemoveEventHandler(HostedControl, handler);
         }
 
         /// <summary>Draws the text of the hosted control's rendered HTML.</summary>
