@@ -96,7 +96,7 @@ namespace DevExpress.Web.ASPxGridView
         public DevExpress.Web.ASPxClasses.DisabledStyle DisabledStyle { get; private set; }
         public int ScrollToVisibleIndexOnClient { get; set; }
         public bool Bound { get; private set; }
-        public new string Cursor { get; set; }
+        public string Cursor { get; set; }
         public DevExpress.Web.ASPxClasses.BackgroundImage BackgroundImage { get; private set; }
         public DevExpress.Web.ASPxClasses.BorderWrapper Border { get; private set; }
         public DevExpress.Web.ASPxClasses.Border BorderLeft { get; private set; }

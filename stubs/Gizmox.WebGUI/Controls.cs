@@ -50,6 +50,13 @@ namespace Gizmox.WebGUI.Forms
         {
         }
 
+        /// <summary>The size of the form's content, as the browser draws it (the window adds its frame).</summary>
+        public new Size Size
+        {
+            get { return ClientSize; }
+            set { ClientSize = value; }
+        }
+
         /// <summary>Opens the form as a dialog of the owner; as in the browser, the call returns at once.</summary>
         public void ShowDialog(Form owner)
         {
@@ -324,7 +331,7 @@ namespace Gizmox.WebGUI.Forms
             Name = name;
         }
 
-        public new ResourceHandle Image { get; set; }
+        public ResourceHandle Image { get; set; }
 
         /// <summary>Raised with the button as sender.</summary>
         public event EventHandler Click;

@@ -253,13 +253,13 @@ namespace EVDARIA.WebUi.Controls
             string[] texts = { "Base table...", "Add row", "Add cell", "Add group", "Place column", "Remove" };
             EventHandler[] clicks = { btnSelectTable_Click, btnAddRow_Click, btnAddCell_Click, btnAddGroup_Click, btnPlace_Click, btnRemove_Click };
             this.lblBaseTable.Location = new System.Drawing.Point(3, 8);
-            this.lblBaseTable.Size = new System.Drawing.Size(180, 23);
+            this.lblBaseTable.Size = new System.Drawing.Size(150, 23);
             this.lblBaseTable.Text = "Base table:";
             this.pnlTop.Controls.Add(this.lblBaseTable);
             for (int i = 0; i < buttons.Length; i++)
             {
-                buttons[i].Location = new System.Drawing.Point(190 + i * 95, 3);
-                buttons[i].Size = new System.Drawing.Size(90, 23);
+                buttons[i].Location = new System.Drawing.Point(155 + i * 88, 3);
+                buttons[i].Size = new System.Drawing.Size(85, 23);
                 buttons[i].Text = texts[i];
                 buttons[i].Click += clicks[i];
                 this.pnlTop.Controls.Add(buttons[i]);
