@@ -158,6 +158,34 @@ namespace EVDARIA.Tests
         }
 
         [Fact]
+        public void EditLayoutKeepsItsColumnsInTheEditSettings()
+        {
+            using (var form = Ui.Show(new frmDataConfig()))
+            {
+                var wizard = StartPage(form, "Editors", "User");
+                Ui.ClickTab(Ui.Get<TabControl>(wizard, "tabConfiguration"), 4);
+                var designer = Ui.Get<ConfigConfiguration_Designer>(wizard, "EditDesigner");
+                var layout = Ui.Get<TreeView>(designer, "tvLayout");
+                Ui.Get<Button>(designer, "btnAddRow").PerformClick();
+                Ui.Get<Button>(designer, "btnAddCell").PerformClick();
+                Ui.Get<Button>(designer, "btnAddGroup").PerformClick();
+                var columns = Ui.Get<TreeView>(designer, "tvColumns");
+                columns.SelectedNode = columns.Nodes.Cast<ColumnNode>().Single(n => n.ColumnName == "EmailAddress");
+                Ui.Get<Button>(designer, "btnPlace").PerformClick();
+                Save(form);
+                Assert.Equal(new[] { "EmailAddress" }, Settings("Editors").EditObjectCollection[0].EditColumnCollection.Cast<EditColumn>().Select(c => c.ColName));
+                Assert.Null(new PageCollection().Where(Page.Columns.PageName, "Editors").Load().Single().PageDataView);
+
+                var again = Open(form, PagesNode(form).Nodes.Cast<SWF.TreeNode>().Single(n => n.Text == "Editors"));
+                Ui.Get<Button>(again, "btnNext").PerformClick();
+                Ui.ClickTab(Ui.Get<TabControl>(again, "tabConfiguration"), 4);
+                var row = Ui.Get<TreeView>(Ui.Get<ConfigConfiguration_Designer>(again, "EditDesigner"), "tvLayout").Nodes[0];
+                Assert.Equal(new[] { "Cell", "Cell" }, row.Nodes.Cast<SWF.TreeNode>().Select(n => n.Text));
+                Assert.Equal("Email Address", row.Nodes[1].Nodes[0].Nodes[0].Text);
+            }
+        }
+
+        [Fact]
         public void TableSelectCancelClosesWithoutAChoice()
         {
             var designer = new ConfigConfiguration_Designer { BaseTable = "Menu" };
