@@ -89,16 +89,21 @@ namespace Gizmox.WebGUI.Forms.Hosts
             MethodInfo method = HostedControlType.GetMethod("ShouldSerialize" + name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
             if (method != null)
                 return (bool)method.Invoke(HostedControl, null);
-            var defaults = (System.ComponentModel.DefaultValueAttribute[])Property(name).GetCustomAttributes(typeof(System.ComponentModel.DefaultValueAttribute), true);
-            return defaults.Length == 0 || !Equals(defaults[0].Value, GetProperty(name));
+            var defaultValue = DefaultValue(name);
+            return defaultValue == null || !Equals(defaultValue.Value, GetProperty(name));
         }
 
         /// <summary>Puts the property back to its DefaultValue attribute's value.</summary>
         protected void Reset(string name)
         {
-            var defaults = (System.ComponentModel.DefaultValueAttribute[])Property(name).GetCustomAttributes(typeof(System.ComponentModel.DefaultValueAttribute), true);
-            if (defaults.Length > 0)
-                SetProperty(name, defaults[0].Value);
+            var defaultValue = DefaultValue(name);
+            if (defaultValue != null)
+                SetProperty(name, defaultValue.Value);
+        }
+
+        private System.ComponentModel.DefaultValueAttribute DefaultValue(string name)
+        {
+            return (System.ComponentModel.DefaultValueAttribute)Attribute.GetCustomAttribute(Property(name), typeof(System.ComponentModel.DefaultValueAttribute), true);
         }
 
         protected void AddEventHandler(string name, Delegate handler)

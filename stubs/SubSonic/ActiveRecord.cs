@@ -178,7 +178,7 @@ namespace SubSonic
 
         public static int Destroy(object keyValue)
         {
-            new T();
+            new T(); // a record's constructor sets up the table's schema
             var query = new Query(baseSchema) { QueryType = QueryType.Delete };
             return query.AddWhere(baseSchema.PrimaryKey.ColumnName, keyValue).Execute();
         }

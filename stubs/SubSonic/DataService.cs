@@ -49,12 +49,13 @@ namespace SubSonic
 
         public SqliteConnection OpenConnection()
         {
-            var conn = new SqliteConnection("Data Source=" + DatabaseFile);
+            string file = DatabaseFile;
+            var conn = new SqliteConnection("Data Source=" + file);
             conn.Open();
             using (var attach = conn.CreateCommand())
             {
                 attach.CommandText = "ATTACH DATABASE @file AS dbo";
-                attach.Parameters.AddWithValue("@file", DatabaseFile);
+                attach.Parameters.AddWithValue("@file", file);
                 attach.ExecuteNonQuery();
             }
             return conn;
@@ -88,10 +89,12 @@ namespace SubSonic
             TableSchema.Table table;
             if (schemas.TryGetValue(tableName, out table))
                 return table;
-            bool isView = GetNames("view").Contains(tableName, StringComparer.OrdinalIgnoreCase);
-            if (!isView && !GetNames("table").Contains(tableName, StringComparer.OrdinalIgnoreCase))
+            var kind = new QueryCommand("SELECT type FROM sqlite_master WHERE name = @name COLLATE NOCASE AND type IN ('table', 'view')", Name);
+            kind.AddParameter("@name", tableName, DbType.String);
+            string type = DataService.ExecuteScalar(kind) as string;
+            if (type == null)
                 return null;
-            table = new TableSchema.Table(tableName, isView ? TableType.View : TableType.Table, this);
+            table = new TableSchema.Table(tableName, type == "view" ? TableType.View : TableType.Table, this);
             table.Columns = new TableSchema.TableColumnCollection();
             DataTable fks = DataService.GetDataSet(new QueryCommand("PRAGMA foreign_key_list([" + tableName + "])", Name)).Tables[0];
             foreach (DataRow row in DataService.GetDataSet(new QueryCommand("PRAGMA table_info([" + tableName + "])", Name)).Tables[0].Rows)
@@ -252,11 +255,6 @@ namespace SubSonic
         public void AddParameter(string parameterName, object parameterValue, DbType dataType)
         {
             Parameters.Add(new QueryParameter { ParameterName = parameterName.StartsWith("@") ? parameterName : "@" + parameterName, ParameterValue = parameterValue, DataType = dataType });
-        }
-
-        public void AddParameter(string parameterName, object parameterValue)
-        {
-            AddParameter(parameterName, parameterValue, parameterValue == null ? DbType.String : Utility.GetDbType(parameterValue.GetType()));
         }
     }
 

@@ -24,7 +24,6 @@ namespace SubSonic
             }
 
             public string Name { get; set; }
-            public string TableName { get { return Name; } }
             public string SchemaName { get; set; }
             public TableType TableType { get; set; }
             public DataProvider Provider { get; set; }
@@ -101,10 +100,6 @@ namespace SubSonic
 
         public class TableColumnSettingCollection : List<TableColumnSetting>
         {
-            public TableColumnSetting GetSetting(string columnName)
-            {
-                return this.FirstOrDefault(s => string.Equals(s.ColumnName, columnName, StringComparison.OrdinalIgnoreCase));
-            }
         }
     }
 }

@@ -43,7 +43,7 @@ namespace EVDARIA.WebUi.Controls
             set
             {
                 _BaseTable = value;
-                if (lblBaseTable != null) LoadColumns();
+                LoadColumns();
             }
         }
 
