@@ -306,6 +306,12 @@ namespace Gizmox.WebGUI.Forms
 
     public class ToolBar : SWF.ToolBar
     {
+        /// <summary>A button's text stands beside its image, so the bar is one line of text high.</summary>
+        public ToolBar()
+        {
+            TextAlign = SWF.ToolBarTextAlign.Right;
+        }
+
         public bool DragHandle { get; set; }
         public bool MenuHandle { get; set; }
         public new bool RightToLeft { get; set; }

@@ -1,12 +1,14 @@
 /*
  * Stand-in for Visual WebGui's ASP.NET control hosting (Gizmox.WebGUI.Forms.Hosts): a box that
  * creates the hosted ASP.NET control, passes property and event access on to it by reflection and
- * raises HostedControlLoad once the control is loaded. The window shows the hosted control's text.
+ * raises HostedControlLoad once the control is loaded. The window shows the hosted control's text,
+ * and a click on a row of a hosted grid selects that row.
  */
 using System;
 using System.IO;
 using System.Reflection;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 using SWF = System.Windows.Forms;
 
 namespace Gizmox.WebGUI.Forms.Hosts
@@ -116,10 +118,9 @@ namespace Gizmox.WebGUI.Forms.Hosts
             Event(name).RemoveEventHandler(HostedControl, handler);
         }
 
-        /// <summary>Draws the text of the hosted control's rendered HTML.</summary>
-        protected override void OnPaint(SWF.PaintEventArgs e)
+        /// <summary>The text of the hosted control's rendered HTML, a line for each table row.</summary>
+        private string[] RenderedLines()
         {
-            base.OnPaint(e);
             string text;
             try
             {
@@ -132,7 +133,34 @@ namespace Gizmox.WebGUI.Forms.Hosts
             {
                 text = HostedControlType.Name + ": " + ex.Message;
             }
-            SWF.TextRenderer.DrawText(e.Graphics, text.Trim(), Font, ClientRectangle, ForeColor, SWF.TextFormatFlags.WordBreak);
+            return text.Trim().Split('\n');
+        }
+
+        /// <summary>Draws the lines of the hosted control's rendered HTML, one below the other.</summary>
+        protected override void OnPaint(SWF.PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            string[] lines = RenderedLines();
+            for (int i = 0; i < lines.Length; i++)
+                SWF.TextRenderer.DrawText(e.Graphics, lines[i], Font, new System.Drawing.Point(0, i * Font.Height), ForeColor);
+        }
+
+        /// <summary>
+        /// A click on a data row's line of a hosted grid does what the browser's click does: it posts the
+        /// row's selection back to the grid. The header line and below the last row change nothing.
+        /// </summary>
+        protected override void OnMouseClick(SWF.MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            var grid = HostedControl as GridView;
+            if (grid == null)
+                return;
+            int row = e.Y / Font.Height - (grid.ShowHeader && grid.HeaderRow != null ? 1 : 0);
+            if (row >= 0 && row < grid.Rows.Count)
+            {
+                ((IPostBackEventHandler)grid).RaisePostBackEvent("Select$" + row);
+                Invalidate();
+            }
         }
     }
 }

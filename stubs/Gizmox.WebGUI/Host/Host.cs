@@ -1,8 +1,9 @@
 /*
  * Stand-in for Visual WebGui's web host, and no more than its part: it opens the form named on the
- * command line, a type of the web application in the given folder, in a window, with that
- * application's Web.config as the configuration (the folder is the application base, bin/ holds
- * its assemblies, |DataDirectory| is the folder).
+ * command line, a type of the web application in the given folder, in a window that fills the
+ * screen (as the browser's window), with that application's Web.config as the configuration (the
+ * folder is the application base, bin/ holds its assemblies, |DataDirectory| is the folder). An
+ * error of an event handler is shown in a message box and the application goes on.
  *
  *   mono Gizmox.WebGUI.Host.exe <application folder> <form type>
  */
@@ -49,7 +50,20 @@ namespace Gizmox.WebGUI.Host
                 return 1;
             }
             SWF.Application.EnableVisualStyles();
-            SWF.Application.Run((SWF.Form)Activator.CreateInstance(formType));
+            // As on the web host, an error of an event handler is shown to the user and the application goes on.
+            SWF.Application.ThreadException += (sender, e) =>
+            {
+                Console.Error.WriteLine(e.Exception);
+                SWF.MessageBox.Show(e.Exception.Message, "Error");
+            };
+            var form = (SWF.Form)Activator.CreateInstance(formType);
+            // The started form fills the browser's window: here the screen, with no window manager the
+            // window is the form's content; a window manager fits its frame in when maximizing.
+            form.StartPosition = SWF.FormStartPosition.Manual;
+            form.Location = SWF.Screen.PrimaryScreen.Bounds.Location;
+            form.ClientSize = SWF.Screen.PrimaryScreen.Bounds.Size;
+            form.WindowState = SWF.FormWindowState.Maximized;
+            SWF.Application.Run(form);
             return 0;
         }
     }
