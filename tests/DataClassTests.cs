@@ -111,6 +111,17 @@ namespace EVDARIA.Tests
             var menus = new MenuCollection().Load();
             menus.Where(Menu.Columns.Tag, "page").Filter();
             Assert.Equal(new[] { "Pages" }, menus.Select(m => m.MenuText));
+
+            var u = NewUser("filtered");
+            var role = new Role { RoleName = "reader" };
+            role.Save();
+            User.SaveRoleMap(u.UserId, new[] { role.RoleId });
+            var maps = new UserRoleCollection().Load();
+            maps.Where(UserRole.Columns.UserId, u.UserId).Filter();
+            Assert.Equal(new[] { role.RoleId }, maps.Select(m => m.RoleId));
+            var roles = new RoleCollection().Load();
+            roles.Where(Role.Columns.RoleName, "reader").Filter();
+            Assert.Equal(new[] { role.RoleId }, roles.Select(r => r.RoleId));
         }
     }
 }

@@ -23,25 +23,38 @@ namespace EVDARIA.Tests
         public void ManagementTreeOpensThePageControlAndLoadsAPage()
         {
             int pageId = NewPage("Invoices", 2);
-            using (var form = Ui.Show(new frmDataConfig()))
+            new Menu { ParentMenuId = 1, MenuText = "Reports", MenuTypeId = 1 }.Save(); // no tag, no children
+            var archive = new Menu { ParentMenuId = 1, MenuText = "Archive", MenuTypeId = 1, Tag = "page" }; // lists pages, has no page itself
+            archive.Save();
+            try
             {
-                var tree = Ui.Get<TreeView>(form, "tvManagement");
-                var root = Ui.Node(tree.Nodes, "Management");
-                root.Expand();
-                var pages = Ui.Node(root.Nodes, "Pages");
-                pages.Expand();
-                Assert.Contains("Invoices", pages.Nodes.Cast<SWF.TreeNode>().Select(n => n.Text));
+                using (var form = Ui.Show(new frmDataConfig()))
+                {
+                    var tree = Ui.Get<TreeView>(form, "tvManagement");
+                    var root = Ui.Node(tree.Nodes, "Management");
+                    root.Expand();
+                    var pages = Ui.Node(root.Nodes, "Pages");
+                    pages.Expand();
+                    Assert.Contains("Invoices", pages.Nodes.Cast<SWF.TreeNode>().Select(n => n.Text));
 
-                tree.SelectedNode = (TreeNode)pages;
-                var panel = Ui.Get<Panel>(form, "pnlMain");
-                Assert.IsType<ConfigConfiguration>(panel.Controls[0]);
-                Assert.Equal(new[] { "Save" }, Ui.Get<ToolBar>(form, "btnBar").Buttons.Cast<SWF.ToolBarButton>().Select(b => b.Text));
+                    tree.SelectedNode = (TreeNode)pages;
+                    var panel = Ui.Get<Panel>(form, "pnlMain");
+                    Assert.IsType<ConfigConfiguration>(panel.Controls[0]);
+                    Assert.Equal(new[] { "Save" }, Ui.Get<ToolBar>(form, "btnBar").Buttons.Cast<SWF.ToolBarButton>().Select(b => b.Text));
 
-                tree.SelectedNode = (TreeNode)Ui.Node(pages.Nodes, "Invoices");
-                var control = (ConfigConfiguration)panel.Controls[0];
-                Assert.Equal("Invoices", Ui.Get<TextBox>(control, "txtPageName").Text);
-                Assert.Equal(pageId, Ui.Get<int>(control, "CurrPageId"));
+                    tree.SelectedNode = (TreeNode)Ui.Node(pages.Nodes, "Invoices");
+                    var control = (ConfigConfiguration)panel.Controls[0];
+                    Assert.Equal("Invoices", Ui.Get<TextBox>(control, "txtPageName").Text);
+                    Assert.Equal(pageId, Ui.Get<int>(control, "CurrPageId"));
+
+                    Assert.Contains("Reports", root.Nodes.Cast<SWF.TreeNode>().Select(n => n.Text));
+                    var archived = Ui.Node(root.Nodes, "Archive");
+                    archived.Expand();
+                    tree.SelectedNode = (TreeNode)Ui.Node(archived.Nodes, "Invoices");
+                    Assert.Empty(panel.Controls);
+                }
             }
+            finally { Menu.Delete(archive.MenuId); }
         }
 
         [Fact]

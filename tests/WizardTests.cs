@@ -53,6 +53,7 @@ namespace EVDARIA.Tests
         {
             var page = new PageCollection().Where(Page.Columns.PageName, name).Load().Single();
             Assert.Equal(2, page.PageTypeId);
+            new System.Xml.XmlDocument().LoadXml(page.PageData); // the settings read as XML text
             return ((ConfigurationData)Util.DeserializeObject(page.PageData, typeof(ConfigurationData))).ConfigurationObjectCollection[0];
         }
 
@@ -82,6 +83,7 @@ namespace EVDARIA.Tests
                 Assert.Equal("User", Settings("Customers").tablename);
 
                 var pages = PagesNode(form);
+                pages.Expand();
                 Assert.Single(pages.Nodes.Cast<SWF.TreeNode>(), n => n.Text == "Customers");
 
                 var again = Open(form, pages.Nodes.Cast<SWF.TreeNode>().Single(n => n.Text == "Customers"));
@@ -107,7 +109,9 @@ namespace EVDARIA.Tests
                 cols.SelectedNode = tag;
                 Assert.Equal("Tag", Ui.Get<TextBox>(wizard, "txtResultDisplay").Text);
                 Ui.Get<TextBox>(wizard, "txtResultDisplay").Text = "Kind";
+                Ui.Get<TextBox>(wizard, "txtResultFormat").Text = "u";
                 Ui.Get<Button>(wizard, "btnResultSave").PerformClick();
+                Assert.Equal("u", Settings("Menus").SearchResultObjectCollection[0].SearchResultColumnCollection.Cast<SearchResultColumn>().Single(c => c.ColName == "Tag").DisplayFormat);
                 Save(form);
                 var result = Settings("Menus").SearchResultObjectCollection[0].SearchResultColumnCollection.Cast<SearchResultColumn>();
                 Assert.Equal("True", result.Single(c => c.ColName == "Tag").IsSelected);
@@ -148,7 +152,9 @@ namespace EVDARIA.Tests
                 Save(form);
                 Assert.Equal(new[] { "PageName", "Title" }, Settings("People").ViewObjectCollection[0].ViewColumnCollection.Cast<ViewColumn>().Select(c => c.ColName));
 
-                var again = Open(form, PagesNode(form).Nodes.Cast<SWF.TreeNode>().Single(n => n.Text == "People"));
+                var pages = PagesNode(form);
+                pages.Expand();
+                var again = Open(form, pages.Nodes.Cast<SWF.TreeNode>().Single(n => n.Text == "People"));
                 Ui.Get<Button>(again, "btnNext").PerformClick();
                 Ui.ClickTab(Ui.Get<TabControl>(again, "tabConfiguration"), 3);
                 var back = Ui.Get<TreeView>(Ui.Get<ConfigConfiguration_Designer>(again, "ViewDesigner"), "tvLayout");
@@ -163,6 +169,9 @@ namespace EVDARIA.Tests
             using (var form = Ui.Show(new frmDataConfig()))
             {
                 var wizard = StartPage(form, "Editors", "User");
+                var grid = Ui.Get<TreeView>(wizard, "tvGridCols");
+                grid.Nodes.Cast<ColumnNode>().Single(n => n.ColumnName == "UserId").Checked = true; // not saved before the Edit tab is visited
+                Ui.Get<TextBox>(wizard, "txtGridFormat").Text = "N0";
                 Ui.ClickTab(Ui.Get<TabControl>(wizard, "tabConfiguration"), 4);
                 var designer = Ui.Get<ConfigConfiguration_Designer>(wizard, "EditDesigner");
                 var layout = Ui.Get<TreeView>(designer, "tvLayout");
@@ -175,13 +184,36 @@ namespace EVDARIA.Tests
                 Save(form);
                 Assert.Equal(new[] { "EmailAddress" }, Settings("Editors").EditObjectCollection[0].EditColumnCollection.Cast<EditColumn>().Select(c => c.ColName));
                 Assert.Null(new PageCollection().Where(Page.Columns.PageName, "Editors").Load().Single().PageDataView);
+                Ui.ClickTab(Ui.Get<TabControl>(wizard, "tabConfiguration"), 2);
+                Assert.True(grid.Nodes.Cast<ColumnNode>().Single(n => n.ColumnName == "UserId").Checked);
+                Ui.Get<Button>(wizard, "btnGridSave").PerformClick();
+                Assert.Equal("N0", Settings("Editors").GridObjectCollection[0].GridColumnCollection.Cast<GridColumn>().Single(c => c.ColName == "UserId").DisplayFormat);
+                Assert.Equal(2, new ColumnNode("Wide") { ColSpan = 2 }.Copy().ColSpan);
 
-                var again = Open(form, PagesNode(form).Nodes.Cast<SWF.TreeNode>().Single(n => n.Text == "Editors"));
+                var pages = PagesNode(form);
+                pages.Expand();
+                var again = Open(form, pages.Nodes.Cast<SWF.TreeNode>().Single(n => n.Text == "Editors"));
                 Ui.Get<Button>(again, "btnNext").PerformClick();
                 Ui.ClickTab(Ui.Get<TabControl>(again, "tabConfiguration"), 4);
                 var row = Ui.Get<TreeView>(Ui.Get<ConfigConfiguration_Designer>(again, "EditDesigner"), "tvLayout").Nodes[0];
                 Assert.Equal(new[] { "Cell", "Cell" }, row.Nodes.Cast<SWF.TreeNode>().Select(n => n.Text));
                 Assert.Equal("Email Address", row.Nodes[1].Nodes[0].Nodes[0].Text);
+            }
+        }
+
+        [Fact]
+        public void ContinueWithoutPageTypeAndTabsBeforeATableStayPut()
+        {
+            using (var form = Ui.Show(new frmDataConfig()))
+            {
+                var wizard = Open(form, PagesNode(form));
+                var tabs = Ui.Get<TabControl>(wizard, "tabConfiguration");
+                Ui.Get<Button>(wizard, "btnPageTypeSelection").PerformClick();
+                Assert.Equal(0, tabs.SelectedIndex);
+                Ui.Get<ComboBox>(wizard, "cbPageType").SelectedItem = "By Definition";
+                Ui.Get<Button>(wizard, "btnPageTypeSelection").PerformClick();
+                Ui.ClickTab(tabs, 2);
+                Assert.Empty(Ui.Get<TreeView>(wizard, "tvGridCols").Nodes);
             }
         }
 

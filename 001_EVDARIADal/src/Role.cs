@@ -84,6 +84,38 @@ namespace EVDARIA.Dal
 
         #endregion
 
+        #region Props
+
+        [XmlAttribute("RoleId")]
+        [Bindable(true)]
+        public int RoleId
+        {
+            get
+            {
+                return GetColumnValue<int>(Columns.RoleId);
+            }
+            set
+            {
+                SetColumnValue(Columns.RoleId, value);
+            }
+        }
+
+        [XmlAttribute("RoleName")]
+        [Bindable(true)]
+        public string RoleName
+        {
+            get
+            {
+                return GetColumnValue<string>(Columns.RoleName);
+            }
+            set
+            {
+                SetColumnValue(Columns.RoleName, value);
+            }
+        }
+
+        #endregion
+
         #region Columns Struct
         public struct Columns
         {

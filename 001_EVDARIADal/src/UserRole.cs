@@ -84,6 +84,38 @@ namespace EVDARIA.Dal
 
         #endregion
 
+        #region Props
+
+        [XmlAttribute("UserId")]
+        [Bindable(true)]
+        public int UserId
+        {
+            get
+            {
+                return GetColumnValue<int>(Columns.UserId);
+            }
+            set
+            {
+                SetColumnValue(Columns.UserId, value);
+            }
+        }
+
+        [XmlAttribute("RoleId")]
+        [Bindable(true)]
+        public int RoleId
+        {
+            get
+            {
+                return GetColumnValue<int>(Columns.RoleId);
+            }
+            set
+            {
+                SetColumnValue(Columns.RoleId, value);
+            }
+        }
+
+        #endregion
+
         #region Columns Struct
         public struct Columns
         {

@@ -40,7 +40,7 @@ namespace EVDARIA.Dal
                         switch (w.Comparison)
                         {
                             case SubSonic.Comparison.Equals:
-                                if (!val.Equals(w.ParameterValue))
+                                if (!object.Equals(val, w.ParameterValue))
                                 {
                                     remove = true;
                                 }

@@ -34,7 +34,7 @@ namespace EVDARIA.WebUi.Controls
             this.masterGrid.Name = "masterGrid";
             this.masterGrid.RowHeadersVisible = false;
             this.masterGrid.RowHeadersWidth = 50;
-            this.masterGrid.SelectionMode = Gizmox.WebGUI.Forms.DataGridViewSelectionMode.FullColumnSelect;
+            this.masterGrid.SelectionMode = Gizmox.WebGUI.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.masterGrid.Size = new System.Drawing.Size(391, 306);
             this.masterGrid.TabIndex = 0;
             // 

@@ -155,7 +155,6 @@ namespace EVDARIA.WebUi.Controls
                 gridColumn.DataPropertyName = column.ColName;
                 gridColumn.HeaderText = string.IsNullOrEmpty(column.DisplayName) ? column.ColName : column.DisplayName;
                 gridColumn.DefaultCellStyle.Format = column.DisplayFormat;
-                gridColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
                 masterGrid.Columns.Add(gridColumn);
             }
         }

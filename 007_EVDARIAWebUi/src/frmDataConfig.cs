@@ -17,6 +17,7 @@ using System.ComponentModel.Composition.Hosting;
 using System.ComponentModel.Composition;
 using EVDARIA.Mef.Contracts;
 using System.Collections.Generic;
+using System.Linq;
 using EVDARIA.Mef.Contracts.Classes;
 using Menu = EVDARIA.Dal.Menu;
 
@@ -64,7 +65,7 @@ namespace EVDARIA.WebUi
             {
                 foreach (MenuBarItem menuItem in item.MenuItems)
                 {
-                    using (var btn = new ToolBarButton(menuItem.Text, "IMenuBar"))
+                    var btn = new ToolBarButton(menuItem.Text, "IMenuBar");
                     {
                         btn.Click += item.MenuItemClicked;
                         btnBar.Buttons.Add(btn);
@@ -105,7 +106,7 @@ namespace EVDARIA.WebUi
             else
             {
                 Menu lCurMenu = new Menu(ID);
-                if (!string.IsNullOrEmpty(lCurMenu.Tag.ToString()))
+                if (!string.IsNullOrEmpty(lCurMenu.Tag))
                 {
                     switch (lCurMenu.Tag.ToString().ToLower())
                     {
@@ -128,19 +129,19 @@ namespace EVDARIA.WebUi
             string[] storages = ConfigurationManager.AppSettings["Management_Data"].Split(';');
             foreach (string storage in storages)
             {
-                using (TreeNode root = new TreeNode(storage))
+                TreeNode root = new TreeNode(storage);
                 {
                     root.Loaded = true;
                     string[] tables = DataService.GetTableNames(storage);
                     string[] views = DataService.GetViewNames(storage);
 
-                    using (TreeNode tables2 = new TreeNode("Tables"))
+                    TreeNode tables2 = new TreeNode("Tables");
                     {
                         tables2.Loaded = true;
                         tables2.IsExpanded = false;
                         foreach (string tbl in tables)
                         {
-                            using (TreeNode aTable = new TreeNode(tbl))
+                            TreeNode aTable = new TreeNode(tbl);
                             {
                                 aTable.Tag = storage;
                                 aTable.Loaded = false;
@@ -150,13 +151,13 @@ namespace EVDARIA.WebUi
                             }
                         }
 
-                        using (TreeNode views2 = new TreeNode("Views"))
+                        TreeNode views2 = new TreeNode("Views");
                         {
                             views2.Loaded = true;
                             views2.IsExpanded = false;
                             foreach (string view in views)
                             {
-                                using (TreeNode aView = new TreeNode(view))
+                                TreeNode aView = new TreeNode(view);
                                 {
                                     aView.Tag = storage;
                                     aView.Loaded = false;
@@ -181,7 +182,7 @@ namespace EVDARIA.WebUi
             PageCollection lPages = new PageCollection().Where(Page.Columns.PageTypeId, 2).Load();
             foreach (Page pg in lPages)
             {
-                using (TreeNode root = new TreeNode(pg.PageName))
+                TreeNode root = new TreeNode(pg.PageName);
                 {
                     root.Tag = pg.PageId.ToString();
                     root.IsExpanded = true;
@@ -203,7 +204,7 @@ namespace EVDARIA.WebUi
                                         ExecuteAsCollection<MenuCollection>();
             foreach (Menu mnu in lMenu)
             {
-                using (TreeNode aNode = new TreeNode(mnu.MenuText))
+                TreeNode aNode = new TreeNode(mnu.MenuText);
                 {
                     aNode.Tag = mnu.MenuId;
                     aNode.HasNodes = HasChilds(mnu.MenuId);
@@ -224,7 +225,7 @@ namespace EVDARIA.WebUi
 
                 foreach (TableSchema.TableColumn col in schema.Columns)
                 {
-                    using (TreeNode col2 = new TreeNode(col.ColumnName))
+                    TreeNode col2 = new TreeNode(col.ColumnName);
                     {
                         col2.ToolTipText = col.Table + ":" + col.ColumnName + " - " + col.DataType;
                         col2.Loaded = true;
@@ -271,7 +272,7 @@ namespace EVDARIA.WebUi
                         Dal.MenuCollection lPages = new Dal.MenuCollection().Load();
                         foreach (Menu pg in lPages)
                         {
-                            using (TreeNode root = new TreeNode(pg.MenuText))
+                            TreeNode root = new TreeNode(pg.MenuText);
                             {
                                 root.Loaded = true;
                                 root.IsExpanded = true;
@@ -285,7 +286,7 @@ namespace EVDARIA.WebUi
                         PageCollection lMenu = new PageCollection().Load();
                         foreach (Page mnu in lMenu)
                         {
-                            using (TreeNode root = new TreeNode(mnu.PageName))
+                            TreeNode root = new TreeNode(mnu.PageName);
                             {
                                 root.Tag = "page;" + mnu.PageId + ";" + mnu.PageTypeId;
                                 root.Loaded = true;
@@ -304,7 +305,7 @@ namespace EVDARIA.WebUi
             Menu lMnu = new Menu(i);
             if (lMnu.Page != null && !string.IsNullOrEmpty(lMnu.Page.ClassName) && !string.IsNullOrEmpty(lMnu.Page.AssemblyName))
             {
-                Type lType = Type.GetType(string.Format("{0}.{1}", lMnu.Page.AssemblyName, lMnu.Page.ClassName));
+                Type lType = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(string.Format("{0}.{1}", lMnu.Page.AssemblyName, lMnu.Page.ClassName))).FirstOrDefault(t => t != null);
                 if (lType.BaseType == typeof(UserControl))
                 {
                     this.pnlMain.Controls.Clear();
@@ -346,7 +347,7 @@ namespace EVDARIA.WebUi
                                     {
                                         var ctrl = LoadPageManager(ID);
                                         IEvent mC = (IEvent)ctrl;
-                                        mC.LoadData(int.Parse(val[1]));
+                                        if (mC != null) mC.LoadData(int.Parse(val[1]));
                                     }
                                 }
                                 break;
@@ -383,14 +384,14 @@ namespace EVDARIA.WebUi
                 foreach (TreeNode item in mNode.Nodes)
                 {
                     var val = item.Tag.ToString().Split(';');
-                    if (val.Length > 1 && val[1] != i.ToString()) continue;
+                    if (val.Length < 2 || val[1] != i.ToString()) continue;
                     item.Text = lPage.PageName;
                     bUpdated = true;
                     break;
                 }
-                if (!bUpdated)
+                if (!bUpdated && mNode.Loaded)
                 {
-                    using (TreeNode root = new TreeNode(lPage.PageName))
+                    TreeNode root = new TreeNode(lPage.PageName);
                     {
                         root.Tag = "page;" + lPage.PageId + ";" + lPage.PageTypeId;
                         root.HasNodes = false;
@@ -414,7 +415,7 @@ namespace EVDARIA.WebUi
         private TreeNode GetNode(int id)
         {
             foreach (var item in this.tvManagement.Nodes[0].Nodes)
-                if ((int)((TreeNode)item).Tag == id)
+                if (object.Equals(((TreeNode)item).Tag, id))
                 {
                     return (TreeNode)item;
                 }
@@ -427,7 +428,7 @@ namespace EVDARIA.WebUi
             List<MenuBarItem> mMenu = mBar.MenuItems;
             foreach (MenuBarItem item in mMenu)
             {
-                using (var btn = new ToolBarButton())
+                var btn = new ToolBarButton();
                 {
                     var Handle = new IconResourceHandle();
                     Handle.File = item.Image;

@@ -347,11 +347,6 @@ namespace Gizmox.WebGUI.Forms
             if (Click != null)
                 Click(this, EventArgs.Empty);
         }
-
-        /// <summary>Disposing a button after adding it (the code's using blocks) leaves it on its bar.</summary>
-        protected override void Dispose(bool disposing)
-        {
-        }
     }
 
     public class ContextMenu : SWF.ContextMenu

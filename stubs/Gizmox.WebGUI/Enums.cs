@@ -55,7 +55,7 @@ namespace Gizmox.WebGUI.Forms
 
     public static class DataGridViewSelectionMode
     {
-        public const SWF.DataGridViewSelectionMode FullColumnSelect = SWF.DataGridViewSelectionMode.FullColumnSelect, FullRowSelect = SWF.DataGridViewSelectionMode.FullRowSelect;
+        public const SWF.DataGridViewSelectionMode FullRowSelect = SWF.DataGridViewSelectionMode.FullRowSelect;
     }
 
     public static class PropertySort

@@ -110,7 +110,7 @@ namespace Gizmox.WebGUI.Forms
             Dispose(true);
         }
 
-        /// <summary>Disposing a node after adding it (the code's using blocks) leaves it in its tree.</summary>
+        /// <summary>Disposing a node leaves it in its tree.</summary>
         protected virtual void Dispose(bool disposing)
         {
         }

@@ -135,6 +135,7 @@ namespace EVDARIA.WebUi.Classes
             objNode.AssemblyClass = this.AssemblyClass;
             objNode.ValueControlWidth = this.ValueControlWidth;
             objNode.IsPrimary = this.IsPrimary;
+            objNode.ColSpan = this.ColSpan;
             return objNode;
         }
 

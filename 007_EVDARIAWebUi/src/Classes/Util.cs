@@ -34,7 +34,7 @@ namespace EVDARIA.WebUi.Classes
                 // its own type; a null pObject throws here, inside the try, and the method returns
                 // null.
                 XmlSerializer xs = new XmlSerializer(pObject.GetType());
-                XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, Encoding.UTF8);
+                XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, new UTF8Encoding(false));
                 xs.Serialize(xmlTextWriter, pObject);
                 // The writer's BaseStream is the same memory stream, so ToArray returns every byte
                 // the serializer wrote.

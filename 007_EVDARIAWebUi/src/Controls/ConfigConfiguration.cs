@@ -178,14 +178,14 @@ namespace EVDARIA.WebUi.Controls
                 List<ColumnNode> orderedColumns = new List<ColumnNode>();
                 foreach (EditColumn column in mConfigObject.EditObjectCollection[0].EditColumnCollection)
                 {
-                    using (ColumnNode node = new ColumnNode(column.DisplayName)
+                    ColumnNode node = new ColumnNode(column.DisplayName)
                     {
                         Format = column.DisplayFormat,
                         ColumnName = column.ColName,
                         TableName = mConfigObject.tablename,
                         Checked = column.IsSelected == "True" ? true : false,
                         Sort = Int32.Parse(column.Index)
-                    })
+                    };
                     {
                         orderedColumns.Add(node);
                     }
@@ -200,14 +200,14 @@ namespace EVDARIA.WebUi.Controls
                 List<ColumnNode> orderedColumns = new List<ColumnNode>();
                 foreach (GridColumn column in mConfigObject.GridObjectCollection[0].GridColumnCollection)
                 {
-                    using (ColumnNode node = new ColumnNode(column.DisplayName)
+                    ColumnNode node = new ColumnNode(column.DisplayName)
                     {
                         Format = column.DisplayFormat,
                         ColumnName = column.ColName,
                         TableName = mConfigObject.tablename,
                         Checked = column.IsSelected == "True" ? true : false,
                         Sort = Int32.Parse(column.Index)
-                    })
+                    };
                     {
                         orderedColumns.Add(node);
                     }
@@ -227,14 +227,14 @@ namespace EVDARIA.WebUi.Controls
                 List<ColumnNode> orderedColumns = new List<ColumnNode>();
                 foreach (ViewColumn column in mConfigObject.ViewObjectCollection[0].ViewColumnCollection)
                 {
-                    using (ColumnNode node = new ColumnNode(column.DisplayName)
+                    ColumnNode node = new ColumnNode(column.DisplayName)
                     {
                         Format = column.DisplayFormat,
                         ColumnName = column.ColName,
                         TableName = mConfigObject.tablename,
                         Checked = column.IsSelected == "True" ? true : false,
                         Sort = Int32.Parse(column.Index)
-                    })
+                    };
                     {
                         orderedColumns.Add(node);
                     }
@@ -248,14 +248,14 @@ namespace EVDARIA.WebUi.Controls
                 List<ColumnNode> orderedColumns = new List<ColumnNode>();
                 foreach (SearchColumn searchColumn in mConfigObject.SearchObjectCollection[0].SearchColumnCollection)
                 {
-                    using (ColumnNode node = new ColumnNode(searchColumn.DisplayName)
+                    ColumnNode node = new ColumnNode(searchColumn.DisplayName)
                     {
                         Format = searchColumn.DisplayFormat,
                         ColumnName = searchColumn.ColName,
                         TableName = mConfigObject.tablename,
                         Checked = searchColumn.IsSelected == "True" ? true : false,
                         Sort = Int32.Parse(searchColumn.Index)
-                    })
+                    };
                     {
                         orderedColumns.Add(node);
                     }
@@ -270,14 +270,14 @@ namespace EVDARIA.WebUi.Controls
                 List<ColumnNode> orderedColumns = new List<ColumnNode>();
                 foreach (SearchResultColumn column in mConfigObject.SearchResultObjectCollection[0].SearchResultColumnCollection)
                 {
-                    using (ColumnNode node = new ColumnNode(column.DisplayName)
+                    ColumnNode node = new ColumnNode(column.DisplayName)
                     {
                         Format = column.DisplayFormat,
                         ColumnName = column.ColName,
                         TableName = mConfigObject.tablename,
                         Checked = column.IsSelected == "True" ? true : false,
                         Sort = Int32.Parse(column.Index)
-                    })
+                    };
                     {
                         orderedColumns.Add(node);
                     }
@@ -294,13 +294,13 @@ namespace EVDARIA.WebUi.Controls
 
                 if (tvGridCols.Nodes.Count == 0 || !CheckNodeExists(column.ColumnName, tvGridCols))
                 {
-                    using (ColumnNode node = new ColumnNode(column.DisplayName)
+                    ColumnNode node = new ColumnNode(column.DisplayName)
                     {
                         ColumnName = column.ColumnName,
                         TableName = cbTable.SelectedItem.ToString(),
                         Loaded = true,
                         IsExpanded = true
-                    })
+                    };
                     {
                         try
                         {
@@ -319,13 +319,13 @@ namespace EVDARIA.WebUi.Controls
 
                 if (tvSearchResultsCols.Nodes.Count == 0 || !CheckNodeExists(column.ColumnName, tvSearchResultsCols))
                 {
-                    using (ColumnNode node = new ColumnNode(column.DisplayName)
+                    ColumnNode node = new ColumnNode(column.DisplayName)
                     {
                         ColumnName = column.ColumnName,
                         TableName = cbTable.SelectedItem.ToString(),
                         Loaded = true,
                         IsExpanded = true
-                    })
+                    };
                     {
                         try
                         {
@@ -492,7 +492,7 @@ namespace EVDARIA.WebUi.Controls
 
                     foreach (DataRow dr in drCollection)
                     {
-                        using (ColumnNode cn = new ColumnNode(dr["ColName"].ToString())
+                        ColumnNode cn = new ColumnNode(dr["ColName"].ToString())
                         {
                             TableName = dr["Table"].ToString(),
                             ColumnName = dr["ColName"].ToString(),
@@ -502,7 +502,7 @@ namespace EVDARIA.WebUi.Controls
                             Loaded = true,
                             HasNodes = false,
                             IsExpanded = true
-                        })
+                        };
                         {
                             tv.Nodes.Add(cn);
                             if (dr["selected"].ToString() == "1")
@@ -566,7 +566,7 @@ namespace EVDARIA.WebUi.Controls
                         {
                             DisplayName = cn.Text,
                             ColName = cn.ColumnName,
-                            DisplayFormat = cn.Format,
+                            DisplayFormat = txtGridFormat.Text,
                             IsSelected = cn.Checked.ToString(),
                             Index = cn.Index.ToString()
                         };
@@ -635,7 +635,7 @@ namespace EVDARIA.WebUi.Controls
                         {
                             DisplayName = cn.Text,
                             ColName = cn.ColumnName,
-                            DisplayFormat = cn.Format,
+                            DisplayFormat = txtResultFormat.Text,
                             IsSelected = cn.Checked.ToString(),
                             Index = cn.Index.ToString()
                         };
@@ -863,7 +863,7 @@ namespace EVDARIA.WebUi.Controls
             {
                 txtPageName.Text = txtTypePageName.Text;
             }
-            if (cbPageType.SelectedItem.ToString() == STR_ByDefinition)
+            if (Convert.ToString(cbPageType.SelectedItem) == STR_ByDefinition)
             {
                 for (int i = 1; i < tabConfiguration.TabPages.Count - 1; i++)
                 {
@@ -873,7 +873,7 @@ namespace EVDARIA.WebUi.Controls
 
                 tabConfiguration.SelectedIndex = 1;
             }
-            else if (cbPageType.SelectedItem.ToString() == STR_ByAssemblyPlugin)
+            else if (Convert.ToString(cbPageType.SelectedItem) == STR_ByAssemblyPlugin)
             {
                 tabConfiguration.TabPages[tabConfiguration.TabPages.Count - 1].Visible = true;
                 tabConfiguration.SelectedIndex = tabConfiguration.TabPages.Count - 1;
@@ -908,13 +908,16 @@ namespace EVDARIA.WebUi.Controls
 
         private void tabConfiguration_SelectedIndexChanging(object sender, TabControlCancelEventArgs e)
         {
-            if (string.IsNullOrEmpty(cbProvider.SelectedItem.ToString()) || string.IsNullOrEmpty(cbTable.SelectedItem.ToString()))
+            if (string.IsNullOrEmpty(cbProvider.SelectedItem as string) || string.IsNullOrEmpty(cbTable.SelectedItem as string))
             {
             }
             else
             {
-                LoadTableData();
-                tabConfiguration.SelectedIndex = 2;
+                if (tabConfiguration.SelectedIndex == 1)
+                {
+                    LoadTableData();
+                    tabConfiguration.SelectedIndex = 2;
+                }
 
                 ViewDesigner.CurrPageId = CurrPageId;
                 ViewDesigner.mConfigObject = mConfigObject;

@@ -1662,6 +1662,7 @@ namespace VWGDevExpress.Controls
         public void Dispose()
         {
             HostedASPxGridView.Dispose();
+            base.Dispose();
         }
 
         public void ForceDataRowType(Type type)
