@@ -23,8 +23,9 @@ namespace EVDARIA.Tests
         public void ManagementTreeOpensThePageControlAndLoadsAPage()
         {
             int pageId = NewPage("Invoices", 2);
-            new Menu { ParentMenuId = 1, MenuText = "Reports", MenuTypeId = 1 }.Save(); // no tag, no children
+            var reports = new Menu { ParentMenuId = 1, MenuText = "Reports", MenuTypeId = 1 }; // no tag, no children
             var archive = new Menu { ParentMenuId = 1, MenuText = "Archive", MenuTypeId = 1, Tag = "page" }; // lists pages, has no page itself
+            reports.Save();
             archive.Save();
             try
             {
@@ -54,7 +55,7 @@ namespace EVDARIA.Tests
                     Assert.Empty(panel.Controls);
                 }
             }
-            finally { Menu.Delete(archive.MenuId); }
+            finally { Menu.Delete(reports.MenuId); Menu.Delete(archive.MenuId); }
         }
 
         [Fact]
