@@ -22,6 +22,14 @@ namespace EVDARIA.Tests
             return Ui.Node(root.Nodes, "Pages");
         }
 
+        /// <summary>Pages expanded, as a user does to see what is saved under it.</summary>
+        static SWF.TreeNode ExpandedPages(frmDataConfig form)
+        {
+            var pages = PagesNode(form);
+            pages.Expand();
+            return pages;
+        }
+
         static ConfigConfiguration Open(frmDataConfig form, SWF.TreeNode node)
         {
             Ui.Get<TreeView>(form, "tvManagement").SelectedNode = (TreeNode)node;
@@ -82,8 +90,7 @@ namespace EVDARIA.Tests
                 Assert.Equal("Mail", grid.Single(c => c.ColName == "EmailAddress").DisplayName);
                 Assert.Equal("User", Settings("Customers").tablename);
 
-                var pages = PagesNode(form);
-                pages.Expand();
+                var pages = ExpandedPages(form);
                 Assert.Single(pages.Nodes.Cast<SWF.TreeNode>(), n => n.Text == "Customers");
 
                 var again = Open(form, pages.Nodes.Cast<SWF.TreeNode>().Single(n => n.Text == "Customers"));
@@ -152,9 +159,7 @@ namespace EVDARIA.Tests
                 Save(form);
                 Assert.Equal(new[] { "PageName", "Title" }, Settings("People").ViewObjectCollection[0].ViewColumnCollection.Cast<ViewColumn>().Select(c => c.ColName));
 
-                var pages = PagesNode(form);
-                pages.Expand();
-                var again = Open(form, pages.Nodes.Cast<SWF.TreeNode>().Single(n => n.Text == "People"));
+                var again = Open(form, Ui.Node(ExpandedPages(form).Nodes, "People"));
                 Ui.Get<Button>(again, "btnNext").PerformClick();
                 Ui.ClickTab(Ui.Get<TabControl>(again, "tabConfiguration"), 3);
                 var back = Ui.Get<TreeView>(Ui.Get<ConfigConfiguration_Designer>(again, "ViewDesigner"), "tvLayout");
@@ -190,9 +195,7 @@ namespace EVDARIA.Tests
                 Assert.Equal("N0", Settings("Editors").GridObjectCollection[0].GridColumnCollection.Cast<GridColumn>().Single(c => c.ColName == "UserId").DisplayFormat);
                 Assert.Equal(2, new ColumnNode("Wide") { ColSpan = 2 }.Copy().ColSpan);
 
-                var pages = PagesNode(form);
-                pages.Expand();
-                var again = Open(form, pages.Nodes.Cast<SWF.TreeNode>().Single(n => n.Text == "Editors"));
+                var again = Open(form, Ui.Node(ExpandedPages(form).Nodes, "Editors"));
                 Ui.Get<Button>(again, "btnNext").PerformClick();
                 Ui.ClickTab(Ui.Get<TabControl>(again, "tabConfiguration"), 4);
                 var row = Ui.Get<TreeView>(Ui.Get<ConfigConfiguration_Designer>(again, "EditDesigner"), "tvLayout").Nodes[0];
