@@ -41,7 +41,7 @@ namespace EVDARIA.Tests
 
         static string Serve(string command, string run)
         {
-            var script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../008_VWGDevExpress/aspnet/serve.sh"));
+            var script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../VWGDevExpress/aspnet/serve.sh"));
             var info = new ProcessStartInfo("bash", "\"" + script + "\" " + command) { UseShellExecute = false, RedirectStandardOutput = true };
             info.EnvironmentVariables["RUN"] = run;
             info.EnvironmentVariables["PORT"] = "18082";

@@ -1,7 +1,7 @@
 #!/bin/bash
 # Serves WebForm1.aspx (008) on http://127.0.0.1:$PORT/WebForm1.aspx with Apache and mod_mono.
-#   bash 008_VWGDevExpress/aspnet/serve.sh start   # after the build; the server's console goes to $RUN/apache.out
-#   bash 008_VWGDevExpress/aspnet/serve.sh stop
+#   bash VWGDevExpress/aspnet/serve.sh start   # after the build; the server's console goes to $RUN/apache.out
+#   bash VWGDevExpress/aspnet/serve.sh stop
 # PORT (default 8082) and RUN (default /tmp/vwgdevexpress) can be set in the environment.
 set -e
 HERE="$(cd "$(dirname "$0")/.." && pwd)"
