@@ -32,7 +32,7 @@ namespace EVDARIA.WebUi
         private void InitializeComponent()
         {
             this.propertyGrid1 = new PropertyGrid();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.propertyGrid1.Anchor = AnchorStyles.None;
             this.propertyGrid1.CategoryForeColor = System.Drawing.Color.Empty;
             this.propertyGrid1.CommandsVisibleIfAvailable = false;
@@ -42,14 +42,14 @@ namespace EVDARIA.WebUi
             this.propertyGrid1.Location = new System.Drawing.Point(0, 0);
             this.propertyGrid1.Name = "propertyGrid1";
             this.propertyGrid1.PropertySort = PropertySort.CategorizedAlphabetical;
-            this.propertyGrid1.Size = new System.Drawing.Size(0x1a3, 0x1d2);
+            this.propertyGrid1.Size = new System.Drawing.Size(419, 466);
             this.propertyGrid1.TabIndex = 0;
             this.propertyGrid1.ViewBackColor = System.Drawing.SystemColors.Control;
             this.propertyGrid1.ViewForeColor = System.Drawing.Color.Black;
-            base.Controls.Add(this.propertyGrid1);
-            base.Size = new System.Drawing.Size(0x1a3, 0x1d2);
+            this.Controls.Add(this.propertyGrid1);
+            this.Size = new System.Drawing.Size(419, 466);
             this.Text = "frmDesignerProps";
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
         #endregion
 

@@ -34,9 +34,9 @@ namespace EVDARIA.WebUi
 
       private void InitializeComponent()
       {
-          base.Size = new System.Drawing.Size(0x1a3, 0x1d2);
+          this.Size = new System.Drawing.Size(419, 466);
           this.Text = "frmMain";
-          base.ResumeLayout(false);
+          this.ResumeLayout(false);
       }
 
        [ImportMany(typeof(IForm))]

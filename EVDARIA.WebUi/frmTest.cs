@@ -44,14 +44,14 @@ namespace EVDARIA.WebUi
             this.tableLayoutPanel1 = new TableLayoutPanel();
             this.textBox1 = new TextBox();
             this.comboBox1 = new ComboBox();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.tableLayoutPanel1.CellBorderStyle = TableLayoutPanelCellBorderStyle.InsetDouble;
             this.tableLayoutPanel1.ColumnCount = 2;
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
             this.tableLayoutPanel1.Controls.Add(this.textBox1, 0, 0);
             this.tableLayoutPanel1.GrowStyle = TableLayoutPanelGrowStyle.AddRows;
-            this.tableLayoutPanel1.Location = new System.Drawing.Point(0x133, 0x191);
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(307, 401);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.RowCount = 2;
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
@@ -62,20 +62,20 @@ namespace EVDARIA.WebUi
             this.tableLayoutPanel1.SetColumnSpan(this.textBox1, 2);
             this.textBox1.Location = new System.Drawing.Point(6, 6);
             this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(0xbc, 20);
+            this.textBox1.Size = new System.Drawing.Size(188, 20);
             this.textBox1.TabIndex = 0;
             this.comboBox1.BorderStyle = BorderStyle.FixedSingle;
-            this.comboBox1.Location = new System.Drawing.Point(0x173, 0xe0);
+            this.comboBox1.Location = new System.Drawing.Point(371, 224);
             this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(0x79, 0x15);
+            this.comboBox1.Size = new System.Drawing.Size(121, 21);
             this.comboBox1.TabIndex = 1;
             this.comboBox1.Text = "comboBox1";
             this.BackColor = System.Drawing.SystemColors.ControlDark;
-            base.Controls.Add(this.comboBox1);
-            base.Controls.Add(this.tableLayoutPanel1);
-            base.Size = new System.Drawing.Size(0x42a, 0x292);
+            this.Controls.Add(this.comboBox1);
+            this.Controls.Add(this.tableLayoutPanel1);
+            this.Size = new System.Drawing.Size(1066, 658);
             this.Text = "frmTest";
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
     }
 }
