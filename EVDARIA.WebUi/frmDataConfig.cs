@@ -66,10 +66,8 @@ namespace EVDARIA.WebUi
                 foreach (MenuBarItem menuItem in item.MenuItems)
                 {
                     var btn = new ToolBarButton(menuItem.Text, "IMenuBar");
-                    {
-                        btn.Click += item.MenuItemClicked;
-                        btnBar.Buttons.Add(btn);
-                    }
+                    btn.Click += item.MenuItemClicked;
+                    btnBar.Buttons.Add(btn);
                 }
             }
         }
@@ -85,7 +83,7 @@ namespace EVDARIA.WebUi
 
         private void pnlNavigation_SelectedIndexChanged(object sender, EventArgs e)
         {            
-            string strType = ((NavigationTabs)this.pnlNavigation).SelectedItem.Tag.ToString();
+            string strType = this.pnlNavigation.SelectedItem.Tag.ToString();
             switch (strType)
             {
                 case "data":
@@ -108,7 +106,7 @@ namespace EVDARIA.WebUi
                 Menu lCurMenu = new Menu(ID);
                 if (!string.IsNullOrEmpty(lCurMenu.Tag))
                 {
-                    switch (lCurMenu.Tag.ToString().ToLower())
+                    switch (lCurMenu.Tag.ToLower())
                     {
                         case "page":
                             PageCollection lPages = new PageCollection().Load();
@@ -130,49 +128,39 @@ namespace EVDARIA.WebUi
             foreach (string storage in storages)
             {
                 TreeNode root = new TreeNode(storage);
+                root.Loaded = true;
+                string[] tables = DataService.GetTableNames(storage);
+                string[] views = DataService.GetViewNames(storage);
+
+                TreeNode tablesNode = new TreeNode("Tables");
+                tablesNode.Loaded = true;
+                tablesNode.IsExpanded = false;
+                foreach (string tbl in tables)
                 {
-                    root.Loaded = true;
-                    string[] tables = DataService.GetTableNames(storage);
-                    string[] views = DataService.GetViewNames(storage);
-
-                    TreeNode tables2 = new TreeNode("Tables");
-                    {
-                        tables2.Loaded = true;
-                        tables2.IsExpanded = false;
-                        foreach (string tbl in tables)
-                        {
-                            TreeNode aTable = new TreeNode(tbl);
-                            {
-                                aTable.Tag = storage;
-                                aTable.Loaded = false;
-                                aTable.HasNodes = true;
-                                aTable.IsExpanded = false;
-                                tables2.Nodes.Add(aTable);
-                            }
-                        }
-
-                        TreeNode views2 = new TreeNode("Views");
-                        {
-                            views2.Loaded = true;
-                            views2.IsExpanded = false;
-                            foreach (string view in views)
-                            {
-                                TreeNode aView = new TreeNode(view);
-                                {
-                                    aView.Tag = storage;
-                                    aView.Loaded = false;
-                                    aView.IsExpanded = false;
-                                    aView.HasNodes = true;
-                                    views2.Nodes.Add(aView);
-                                }
-                            }
-
-                            root.Nodes.Add(tables2);
-                            root.Nodes.Add(views2);
-                        }
-                    }
-                    tvData.Nodes.Add(root);
+                    TreeNode aTable = new TreeNode(tbl);
+                    aTable.Tag = storage;
+                    aTable.Loaded = false;
+                    aTable.HasNodes = true;
+                    aTable.IsExpanded = false;
+                    tablesNode.Nodes.Add(aTable);
                 }
+
+                TreeNode viewsNode = new TreeNode("Views");
+                viewsNode.Loaded = true;
+                viewsNode.IsExpanded = false;
+                foreach (string view in views)
+                {
+                    TreeNode aView = new TreeNode(view);
+                    aView.Tag = storage;
+                    aView.Loaded = false;
+                    aView.IsExpanded = false;
+                    aView.HasNodes = true;
+                    viewsNode.Nodes.Add(aView);
+                }
+
+                root.Nodes.Add(tablesNode);
+                root.Nodes.Add(viewsNode);
+                tvData.Nodes.Add(root);
                 DataTreeLoaded = true;
             }                           
         }
@@ -183,20 +171,18 @@ namespace EVDARIA.WebUi
             foreach (Page pg in lPages)
             {
                 TreeNode root = new TreeNode(pg.PageName);
-                {
-                    root.Tag = pg.PageId.ToString();
-                    root.IsExpanded = true;
-                    root.HasNodes = false;
-                    root.Loaded = true;
-                    this.tvConfig.Nodes.Add(root);
-                }
+                root.Tag = pg.PageId.ToString();
+                root.IsExpanded = true;
+                root.HasNodes = false;
+                root.Loaded = true;
+                this.tvConfig.Nodes.Add(root);
             }
             this.ConfigurationTreeLoaded = true;
         }
 
         private void LoadManagementTree()
         {
-            MenuCollection lMenu = (MenuCollection)new Select().
+            MenuCollection lMenu = new Select().
                                         From(Dal.Menu.Schema).
                                         InnerJoin(MenuType.Schema).
                                         Where(MenuType.Columns.IsManagement).IsEqualTo(true).
@@ -205,13 +191,11 @@ namespace EVDARIA.WebUi
             foreach (Menu mnu in lMenu)
             {
                 TreeNode aNode = new TreeNode(mnu.MenuText);
-                {
-                    aNode.Tag = mnu.MenuId;
-                    aNode.HasNodes = HasChilds(mnu.MenuId);
-                    aNode.IsExpanded = (!aNode.HasNodes);
-                    aNode.Loaded = (!aNode.HasNodes);
-                    this.tvManagement.Nodes.Add(aNode);
-                }
+                aNode.Tag = mnu.MenuId;
+                aNode.HasNodes = HasChilds(mnu.MenuId);
+                aNode.IsExpanded = (!aNode.HasNodes);
+                aNode.Loaded = (!aNode.HasNodes);
+                this.tvManagement.Nodes.Add(aNode);
             }           
         }
 
@@ -225,12 +209,10 @@ namespace EVDARIA.WebUi
 
                 foreach (TableSchema.TableColumn col in schema.Columns)
                 {
-                    TreeNode col2 = new TreeNode(col.ColumnName);
-                    {
-                        col2.ToolTipText = col.Table + ":" + col.ColumnName + " - " + col.DataType;
-                        col2.Loaded = true;
-                        e.Node.Nodes.Add(col2);
-                    }
+                    TreeNode colNode = new TreeNode(col.ColumnName);
+                    colNode.ToolTipText = col.Table + ":" + col.ColumnName + " - " + col.DataType;
+                    colNode.Loaded = true;
+                    e.Node.Nodes.Add(colNode);
                 }
             }
         }
@@ -269,40 +251,36 @@ namespace EVDARIA.WebUi
                 switch (lMnu.Tag.ToLower())
                 {
                     case "menu":
-                        Dal.MenuCollection lPages = new Dal.MenuCollection().Load();
-                        foreach (Menu pg in lPages)
+                        Dal.MenuCollection lMenu = new Dal.MenuCollection().Load();
+                        foreach (Menu mnu in lMenu)
                         {
-                            TreeNode root = new TreeNode(pg.MenuText);
-                            {
-                                root.Loaded = true;
-                                root.IsExpanded = true;
-                                root.HasNodes = false;
-                                mnode.Nodes.Add(root);
-                            }
+                            TreeNode root = new TreeNode(mnu.MenuText);
+                            root.Loaded = true;
+                            root.IsExpanded = true;
+                            root.HasNodes = false;
+                            mnode.Nodes.Add(root);
                             this.tvManagement.Update();
                         }
                         break;
                     case "page":
-                        PageCollection lMenu = new PageCollection().Load();
-                        foreach (Page mnu in lMenu)
+                        PageCollection lPages = new PageCollection().Load();
+                        foreach (Page pg in lPages)
                         {
-                            TreeNode root = new TreeNode(mnu.PageName);
-                            {
-                                root.Tag = "page;" + mnu.PageId + ";" + mnu.PageTypeId;
-                                root.Loaded = true;
-                                root.IsExpanded = true;
-                                root.HasNodes = false;
-                                mnode.Nodes.Add(root);
-                            }
+                            TreeNode root = new TreeNode(pg.PageName);
+                            root.Tag = "page;" + pg.PageId + ";" + pg.PageTypeId;
+                            root.Loaded = true;
+                            root.IsExpanded = true;
+                            root.HasNodes = false;
+                            mnode.Nodes.Add(root);
                         }
                         this.tvManagement.Update();
                         break;
                 }
         }
 
-        private Control LoadPageManager(int i)
+        private Control LoadPageManager(int menuId)
         {
-            Menu lMnu = new Menu(i);
+            Menu lMnu = new Menu(menuId);
             if (lMnu.Page != null && !string.IsNullOrEmpty(lMnu.Page.ClassName) && !string.IsNullOrEmpty(lMnu.Page.AssemblyName))
             {
                 Type lType = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(string.Format("{0}.{1}", lMnu.Page.AssemblyName, lMnu.Page.ClassName))).FirstOrDefault(t => t != null);
@@ -329,8 +307,7 @@ namespace EVDARIA.WebUi
                 int ID = 0;
                 if (int.TryParse(this.tvManagement.SelectedNode.Tag.ToString(), out ID))
                 {
-                    TreeNode mTree = this.tvManagement.SelectedNode;
-                    var aCtrl = LoadPageManager(ID);
+                    LoadPageManager(ID);
                 }
                 else
                 {
@@ -375,8 +352,8 @@ namespace EVDARIA.WebUi
 
         private void UpdateTree(UpdateEventArgs args)
         {
-            int i = (int)args.UpdateObject;
-            Page lPage = new Page(i);
+            int pageId = (int)args.UpdateObject;
+            Page lPage = new Page(pageId);
             var mNode = GetNode(GetMenuIdByTag(args.Element));
             if (mNode != null)
             {
@@ -384,7 +361,7 @@ namespace EVDARIA.WebUi
                 foreach (TreeNode item in mNode.Nodes)
                 {
                     var val = item.Tag.ToString().Split(';');
-                    if (val.Length < 2 || val[1] != i.ToString()) continue;
+                    if (val.Length < 2 || val[1] != pageId.ToString()) continue;
                     item.Text = lPage.PageName;
                     bUpdated = true;
                     break;
@@ -392,13 +369,11 @@ namespace EVDARIA.WebUi
                 if (!bUpdated && mNode.Loaded)
                 {
                     TreeNode root = new TreeNode(lPage.PageName);
-                    {
-                        root.Tag = "page;" + lPage.PageId + ";" + lPage.PageTypeId;
-                        root.HasNodes = false;
-                        root.IsExpanded = true;
-                        root.Loaded = true;
-                        mNode.Nodes.Add(root);
-                    }
+                    root.Tag = "page;" + lPage.PageId + ";" + lPage.PageTypeId;
+                    root.HasNodes = false;
+                    root.IsExpanded = true;
+                    root.Loaded = true;
+                    mNode.Nodes.Add(root);
                     mNode.Update();
                 }
             }
@@ -414,10 +389,10 @@ namespace EVDARIA.WebUi
 
         private TreeNode GetNode(int id)
         {
-            foreach (var item in this.tvManagement.Nodes[0].Nodes)
-                if (object.Equals(((TreeNode)item).Tag, id))
+            foreach (TreeNode item in this.tvManagement.Nodes[0].Nodes)
+                if (object.Equals(item.Tag, id))
                 {
-                    return (TreeNode)item;
+                    return item;
                 }
             return null;
         }
@@ -429,16 +404,14 @@ namespace EVDARIA.WebUi
             foreach (MenuBarItem item in mMenu)
             {
                 var btn = new ToolBarButton();
-                {
-                    var Handle = new IconResourceHandle();
-                    Handle.File = item.Image;
-                    btn.Image = Handle;
-                    btn.Text = item.Text;
-                    btn.Tag = item.Command;
-                    btn.ToolTipText = item.ToolbarTip;
-                    btn.Click += mBar.MenuItemClicked;
-                    btnBar.Buttons.Add(btn);
-                }
+                var icon = new IconResourceHandle();
+                icon.File = item.Image;
+                btn.Image = icon;
+                btn.Text = item.Text;
+                btn.Tag = item.Command;
+                btn.ToolTipText = item.ToolbarTip;
+                btn.Click += mBar.MenuItemClicked;
+                btnBar.Buttons.Add(btn);
             }
         }
 
