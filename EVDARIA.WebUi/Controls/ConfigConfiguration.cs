@@ -186,9 +186,7 @@ namespace EVDARIA.WebUi.Controls
                         Checked = column.IsSelected == "True" ? true : false,
                         Sort = Int32.Parse(column.Index)
                     };
-                    {
-                        orderedColumns.Add(node);
-                    }
+                    orderedColumns.Add(node);
                 }
                 // Sort list.
                 orderedColumns.Sort((node1, node2) => node1.Sort.CompareTo(node2.Sort));
@@ -208,9 +206,7 @@ namespace EVDARIA.WebUi.Controls
                         Checked = column.IsSelected == "True" ? true : false,
                         Sort = Int32.Parse(column.Index)
                     };
-                    {
-                        orderedColumns.Add(node);
-                    }
+                    orderedColumns.Add(node);
                 }
                 // Sort list.
                 orderedColumns.Sort((node1, node2) => node1.Sort.CompareTo(node2.Sort));
@@ -235,9 +231,7 @@ namespace EVDARIA.WebUi.Controls
                         Checked = column.IsSelected == "True" ? true : false,
                         Sort = Int32.Parse(column.Index)
                     };
-                    {
-                        orderedColumns.Add(node);
-                    }
+                    orderedColumns.Add(node);
                 }
                 // Sort list.
                 orderedColumns.Sort((node1, node2) => node1.Sort.CompareTo(node2.Sort));
@@ -256,9 +250,7 @@ namespace EVDARIA.WebUi.Controls
                         Checked = searchColumn.IsSelected == "True" ? true : false,
                         Sort = Int32.Parse(searchColumn.Index)
                     };
-                    {
-                        orderedColumns.Add(node);
-                    }
+                    orderedColumns.Add(node);
                 }
                 // Sort list.
                 orderedColumns.Sort((node1, node2) => node1.Sort.CompareTo(node2.Sort));
@@ -278,9 +270,7 @@ namespace EVDARIA.WebUi.Controls
                         Checked = column.IsSelected == "True" ? true : false,
                         Sort = Int32.Parse(column.Index)
                     };
-                    {
-                        orderedColumns.Add(node);
-                    }
+                    orderedColumns.Add(node);
                 }
                 // Sort list.
                 orderedColumns.Sort((node1, node2) => node1.Sort.CompareTo(node2.Sort));
@@ -301,20 +291,18 @@ namespace EVDARIA.WebUi.Controls
                         Loaded = true,
                         IsExpanded = true
                     };
+                    try
                     {
-                        try
+                        if (mConfigObject.GridObjectCollection[0].GridColumnCollection.Contains(column.ColumnName))
                         {
-                            if (mConfigObject.GridObjectCollection[0].GridColumnCollection.Contains(column.ColumnName))
-                            {
-                                node.Checked = true;
-                            }
+                            node.Checked = true;
                         }
-                        catch
-                        {
-
-                        }
-                        tvGridCols.Nodes.Add(node);
                     }
+                    catch
+                    {
+
+                    }
+                    tvGridCols.Nodes.Add(node);
                 }
 
                 if (tvSearchResultsCols.Nodes.Count == 0 || !CheckNodeExists(column.ColumnName, tvSearchResultsCols))
@@ -326,20 +314,18 @@ namespace EVDARIA.WebUi.Controls
                         Loaded = true,
                         IsExpanded = true
                     };
+                    try
                     {
-                        try
+                        if (mConfigObject.SearchResultObjectCollection[0].SearchResultColumnCollection.Contains(column.ColumnName))
                         {
-                            if (mConfigObject.SearchResultObjectCollection[0].SearchResultColumnCollection.Contains(column.ColumnName))
-                            {
-                                node.Checked = true;
-                            }
+                            node.Checked = true;
                         }
-                        catch
-                        {
-
-                        }
-                        tvSearchResultsCols.Nodes.Add(node);
                     }
+                    catch
+                    {
+
+                    }
+                    tvSearchResultsCols.Nodes.Add(node);
                 }
             }
         }
@@ -368,9 +354,9 @@ namespace EVDARIA.WebUi.Controls
         {
             var catalog = new DirectoryCatalog(strExtensionDir, strExtensionFilter);
             var container = new CompositionContainer(catalog);
-            var _batch = new CompositionBatch();
-            _batch.AddPart(this);
-            container.Compose(_batch);
+            var batch = new CompositionBatch();
+            batch.AddPart(this);
+            container.Compose(batch);
         }
 
         [ImportMany(typeof(IEvdariaControl))]
@@ -393,9 +379,8 @@ namespace EVDARIA.WebUi.Controls
 
         private void ctxMenu_MenuClick(object objSource, EventArgs objArgs)
         {
-            int i = tabConfiguration.SelectedIndex;
             TreeView tv = null;
-            switch (i)
+            switch (tabConfiguration.SelectedIndex)
             {
                 case 2:
                     tv = tvGridCols;
@@ -453,14 +438,14 @@ namespace EVDARIA.WebUi.Controls
                         case "up":
                             if ((int)drResult["index"] > 0)
                             {
-                                int i1 = (int)drResult["index"] - 1;
+                                int neighbourIndex = (int)drResult["index"] - 1;
 
                                 foreach (DataRow dr in mtable.Rows)
                                 {
-                                    if ((int)dr["index"] == i1)
+                                    if ((int)dr["index"] == neighbourIndex)
                                     {
-                                        dr["index"] = i1 + 1;
-                                        drResult["index"] = i1;
+                                        dr["index"] = neighbourIndex + 1;
+                                        drResult["index"] = neighbourIndex;
                                         break;
                                     }
                                 }
@@ -469,13 +454,13 @@ namespace EVDARIA.WebUi.Controls
                         case "down":
                             if ((int)drResult["index"] < tv.Nodes.Count - 1)
                             {
-                                int i1 = (int)drResult["index"] + 1;
+                                int neighbourIndex = (int)drResult["index"] + 1;
                                 foreach (DataRow dr in mtable.Rows)
                                 {
-                                    if ((int)dr["index"] == i1)
+                                    if ((int)dr["index"] == neighbourIndex)
                                     {
-                                        dr["index"] = i1 - 1;
-                                        drResult["index"] = i1;
+                                        dr["index"] = neighbourIndex - 1;
+                                        drResult["index"] = neighbourIndex;
                                     }
                                 }
                             }
@@ -503,11 +488,9 @@ namespace EVDARIA.WebUi.Controls
                             HasNodes = false,
                             IsExpanded = true
                         };
-                        {
-                            tv.Nodes.Add(cn);
-                            if (dr["selected"].ToString() == "1")
-                                tv.SelectedNode = cn;
-                        }
+                        tv.Nodes.Add(cn);
+                        if (dr["selected"].ToString() == "1")
+                            tv.SelectedNode = cn;
                     }
                 }
             }
@@ -544,7 +527,7 @@ namespace EVDARIA.WebUi.Controls
             bool gridColFound;
             foreach (ColumnNode cn in tvGridCols.Nodes)
             {
-                if (tvGridCols.SelectedNode != null && cn == (ColumnNode)tvGridCols.SelectedNode)
+                if (tvGridCols.SelectedNode != null && cn == tvGridCols.SelectedNode)
                 {
                     foreach (GridColumn gc in gridObject.GridColumnCollection)
                     {
@@ -613,7 +596,7 @@ namespace EVDARIA.WebUi.Controls
 
             foreach (ColumnNode cn in tvSearchResultsCols.Nodes)
             {
-                if (tvSearchResultsCols.SelectedNode != null && cn == (ColumnNode)tvSearchResultsCols.SelectedNode)
+                if (tvSearchResultsCols.SelectedNode != null && cn == tvSearchResultsCols.SelectedNode)
                 {
                     foreach (SearchResultColumn sc in searchresultObject.SearchResultColumnCollection)
                     {
@@ -674,7 +657,6 @@ namespace EVDARIA.WebUi.Controls
                 mData = new ConfigurationData();
             }
 
-            int i = tabConfiguration.SelectedIndex;
             bool bfound = false;
 
             if (mConfigObject.GridObjectCollection == null || mConfigObject.GridObjectCollection.Count == 0)
@@ -682,7 +664,7 @@ namespace EVDARIA.WebUi.Controls
                 mConfigObject.GridObjectCollection = new GridObjectCollection();
             }
 
-            switch (i)
+            switch (tabConfiguration.SelectedIndex)
             {
                 case 1:
                     mConfigObject.providername = cbProvider.SelectedItem.ToString();
