@@ -23,7 +23,6 @@ namespace EVDARIA.WebUi
 
         private void tableLayoutPanel1_Click(object sender, EventArgs e)
         {
-            TableLayoutPanel panel = sender as TableLayoutPanel;
         }
 
         protected override void Dispose(bool disposing)

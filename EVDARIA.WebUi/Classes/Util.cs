@@ -36,9 +36,6 @@ namespace EVDARIA.WebUi.Classes
                 XmlSerializer xs = new XmlSerializer(pObject.GetType());
                 XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, new UTF8Encoding(false));
                 xs.Serialize(xmlTextWriter, pObject);
-                // The writer's BaseStream is the same memory stream, so ToArray returns every byte
-                // the serializer wrote.
-                memoryStream = (MemoryStream)xmlTextWriter.BaseStream;
                 XmlizedString = UTF8ByteArrayToString(memoryStream.ToArray());
                 memoryStream.Dispose();
                 return XmlizedString;
@@ -86,8 +83,7 @@ namespace EVDARIA.WebUi.Classes
         {
             // A default UTF8Encoding replaces invalid byte sequences instead of throwing.
             UTF8Encoding encoding = new UTF8Encoding();
-            string returnString = encoding.GetString(characters);
-            return returnString;
+            return encoding.GetString(characters);
         }
 
         /// <summary>
@@ -100,8 +96,7 @@ namespace EVDARIA.WebUi.Classes
             // Encodes the whole string as UTF-8 so that DeserializeObject can read it as a byte
             // stream.
             UTF8Encoding encoding = new UTF8Encoding();
-            Byte[] byteArray = encoding.GetBytes(pXmlString);
-            return byteArray;
+            return encoding.GetBytes(pXmlString);
         }
 
         #endregion

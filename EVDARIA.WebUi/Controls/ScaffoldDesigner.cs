@@ -40,9 +40,9 @@ namespace EVDARIA.WebUi.Controls
 
             //load workspace
             Page p = new Page(PageID);
-            string pageJson = p.PageData;
+            string pageXml = p.PageData;
 
-            _configData = (ConfigurationData)EVDARIA.WebUi.Classes.Util.DeserializeObject(pageJson, typeof(ConfigurationData));
+            _configData = (ConfigurationData)EVDARIA.WebUi.Classes.Util.DeserializeObject(pageXml, typeof(ConfigurationData));
 
             InitializeComponent();
 
@@ -126,10 +126,8 @@ namespace EVDARIA.WebUi.Controls
 
         private void LoadTree_EditElements(TreeNode mnode)
         {
-            foreach (IEvdariaEdit e in EditObjects)
+            foreach (IEvdariaEdit v in EditObjects)
             {
-                IEvdariaEdit v = e;
-
                 Console.Write(v.ObjectName);
                 DesignerDetailNode dgn = new DesignerDetailNode(v.ObjectName);
                 dgn.DragTargets = mnode.DragTargets;
@@ -308,10 +306,10 @@ namespace EVDARIA.WebUi.Controls
         private List<MenuBarItem> GetMenuItems()
         {
             List<MenuBarItem> mlist = new List<MenuBarItem>();
-            MenuBarItem i1 = new MenuBarItem();
-            i1.Text = "Refresh";
-            i1.Command = "refresh";
-            mlist.Add(i1);
+            MenuBarItem refreshItem = new MenuBarItem();
+            refreshItem.Text = "Refresh";
+            refreshItem.Command = "refresh";
+            mlist.Add(refreshItem);
             return mlist;
         }
 
