@@ -36,7 +36,6 @@ namespace EVDARIA.Model
 
 
             string query = "Insert into {0} ({1}) Values ({2})";
-            string tablename = tableName;
 
             string names = string.Empty;
             string values = string.Empty;
@@ -53,7 +52,7 @@ namespace EVDARIA.Model
                 values += String.Format("@{0}", row.FieldName);
             }
 
-            query = String.Format(query, tablename, names, values);
+            query = String.Format(query, tableName, names, values);
 
             var qc = new QueryCommand(query, ProviderName);
 
@@ -72,10 +71,8 @@ namespace EVDARIA.Model
             ProviderName = providerName;
 
             string query = "UPDATE {0} Set {1} where {2}";
-            string tablename = tableName;
 
             string names = string.Empty;
-            string values = string.Empty;
             string where = string.Empty;
 
             //Update chain, put all the names and fields together
@@ -84,16 +81,14 @@ namespace EVDARIA.Model
                 if (names.Length > 0)
                 {
                     names += ",";
-                    values += ",";
                 }
 
                 names += String.Format("[{0}]=@{0}", row.FieldName);
-                values += String.Format("@{0}", row.FieldName);
             }
-            var table = DataService.GetTableSchema(tablename, ProviderName);
+            var table = DataService.GetTableSchema(tableName, ProviderName);
             where = String.Format("{0}=@{0}", table.PrimaryKey.ColumnName);
 
-            query = String.Format(query, tablename, names, where);
+            query = String.Format(query, tableName, names, where);
 
             var qc = new QueryCommand(query, ProviderName);
 
@@ -118,10 +113,8 @@ namespace EVDARIA.Model
             ProviderName = providerName;
 
             string query = "UPDATE {0} Set {1} where {2}";
-            string tablename = tableName;
 
             string names = string.Empty;
-            string values = string.Empty;
             string where = string.Empty;
 
             //Update chain, put all the names and fields together
@@ -145,7 +138,7 @@ namespace EVDARIA.Model
                 where += String.Format("[{0}]=@{0}", row.FieldName);
             }
 
-            query = String.Format(query, tablename, names, where);
+            query = String.Format(query, tableName, names, where);
 
             var qc = new QueryCommand(query, ProviderName);
 
