@@ -57,7 +57,7 @@ namespace EVDARIA.WebUi.Controls
         }
         #endregion
 
-        #region Implmentation IDescriber
+        #region Implementation of IDescriber
 
         public string ObjectName
         {
@@ -66,7 +66,7 @@ namespace EVDARIA.WebUi.Controls
 
         #endregion
 
-        #region Implementation of IMaster
+        #region Implementation of IDescriber
 
         public string Version
         {
@@ -75,7 +75,7 @@ namespace EVDARIA.WebUi.Controls
 
         #endregion
 
-        #region Implementation of IMaster
+        #region Implementation of IDescriber
 
         public string Author
         {
@@ -201,7 +201,7 @@ namespace EVDARIA.WebUi.Controls
 
         #endregion
 
-        #region Implementation of IMaster
+        #region Implementation of IEvent
 
         public void LoadData(int id)
         {

@@ -20,14 +20,13 @@ namespace EVDARIA.WebUi.Controls
         private IContainer components = null;
         private string strExtensionDir = ConfigurationManager.AppSettings["ExtensionDirectory"];
         private string strExtensionFilter = ConfigurationManager.AppSettings["ExtensionFilter"];
-        private int i = 0;
 
         public Scaffolder()
         {
 
         }
 
-        #region Implmentation IDescriber
+        #region Implementation of IDescriber
 
         public string ObjectName
         {
@@ -101,7 +100,7 @@ namespace EVDARIA.WebUi.Controls
 
         #endregion
 
-        #region Implementation of IForm
+        #region Implementation of IEvent
 
         public event ParentUpdate parentUpdate;
         private List<IModel> modelObjects;
