@@ -34,9 +34,7 @@ namespace VWGDevExpress
         {
             DevExpress.Web.ASPxGridView.ASPxGridView gridview = sender as DevExpress.Web.ASPxGridView.ASPxGridView;
 
-            String obj = (gridview.DataSource as List<GridData>)[gridview.FocusedRowIndex].Name;
-
-            label1.Text = obj;
+            label1.Text = (gridview.DataSource as List<GridData>)[gridview.FocusedRowIndex].Name;
             label1.Update();
         }
 

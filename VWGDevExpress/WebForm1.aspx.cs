@@ -19,8 +19,8 @@ namespace VWGDevExpress
 
             for (int i = 0; i < 100; i++)
             {
-                GridData classTest = new GridData(i, String.Format("Object name {0}", i));
-                listDataSource.Add(classTest);
+                GridData data = new GridData(i, String.Format("Object name {0}", i));
+                listDataSource.Add(data);
             }
             this.ASPxGridView1.DataSource = listDataSource;
             this.ASPxGridView1.DataBind();

@@ -2,9 +2,9 @@ namespace VWGDevExpress.Classes
 {
     public class GridData
     {
-        public GridData(int iD, string name)
+        public GridData(int id, string name)
         {
-            ID = iD;
+            ID = id;
             Name = name;
         }
 
