@@ -29,8 +29,8 @@ namespace VWGDevExpress
         protected void ASPxGridView1_FocusedRowChanged(object sender, EventArgs e)
         {
             ASPxGridView view = sender as ASPxGridView;
-            List<GridData> Data = view.DataSource as List<GridData>;
-            Console.Write(Data[view.FocusedRowIndex].Name);
+            List<GridData> data = view.DataSource as List<GridData>;
+            Console.Write(data[view.FocusedRowIndex].Name);
         }
     }
 }

@@ -95,32 +95,32 @@ namespace EVDARIA.WebUi.Controls
             foreach (IEvdariaView v in ViewObjects)
             {
                 Console.Write(v.ObjectName);
-                DesignerDetailNode dgn = new DesignerDetailNode(v.ObjectName);
-                dgn.DragTargets = mnode.DragTargets;
-                dgn.IsExpanded = true;
-                dgn.Loaded = true;
+                DesignerDetailNode detailNode = new DesignerDetailNode(v.ObjectName);
+                detailNode.DragTargets = mnode.DragTargets;
+                detailNode.IsExpanded = true;
+                detailNode.Loaded = true;
 
                 try
                 {
-                    dgn.ViewConfigElement = _configData.ConfigurationObjectCollection[0].ViewObjectCollection[0];
+                    detailNode.ViewConfigElement = _configData.ConfigurationObjectCollection[0].ViewObjectCollection[0];
                 }
                 catch (Exception)
                 {
 
-                    dgn.ViewConfigElement = new ViewObject();
+                    detailNode.ViewConfigElement = new ViewObject();
                 }
 
                 try
                 {
-                    dgn.EditConfigElement = _configData.ConfigurationObjectCollection[0].EditObjectCollection[0];
+                    detailNode.EditConfigElement = _configData.ConfigurationObjectCollection[0].EditObjectCollection[0];
                 }
                 catch (Exception)
                 {
 
-                    dgn.EditConfigElement = new EditObject();
+                    detailNode.EditConfigElement = new EditObject();
                 }
 
-                mnode.Nodes.Add(dgn);
+                mnode.Nodes.Add(detailNode);
             }
         }
 
@@ -129,32 +129,32 @@ namespace EVDARIA.WebUi.Controls
             foreach (IEvdariaEdit v in EditObjects)
             {
                 Console.Write(v.ObjectName);
-                DesignerDetailNode dgn = new DesignerDetailNode(v.ObjectName);
-                dgn.DragTargets = mnode.DragTargets;
-                dgn.IsExpanded = true;
-                dgn.Loaded = true;
+                DesignerDetailNode detailNode = new DesignerDetailNode(v.ObjectName);
+                detailNode.DragTargets = mnode.DragTargets;
+                detailNode.IsExpanded = true;
+                detailNode.Loaded = true;
 
                 try
                 {
-                    dgn.ViewConfigElement = _configData.ConfigurationObjectCollection[0].ViewObjectCollection[0];
+                    detailNode.ViewConfigElement = _configData.ConfigurationObjectCollection[0].ViewObjectCollection[0];
                 }
                 catch (Exception)
                 {
 
-                    dgn.ViewConfigElement = new ViewObject();
+                    detailNode.ViewConfigElement = new ViewObject();
                 }
 
                 try
                 {
-                    dgn.EditConfigElement = _configData.ConfigurationObjectCollection[0].EditObjectCollection[0];
+                    detailNode.EditConfigElement = _configData.ConfigurationObjectCollection[0].EditObjectCollection[0];
                 }
                 catch (Exception)
                 {
 
-                    dgn.EditConfigElement = new EditObject();
+                    detailNode.EditConfigElement = new EditObject();
                 }
 
-                mnode.Nodes.Add(dgn);
+                mnode.Nodes.Add(detailNode);
             }
         }
 
